@@ -1,0 +1,140 @@
+using System;
+using System.Net;
+using System.Xml;
+using Xamarin.Essentials;
+using System.Threading.Tasks;
+using Xamarin.Forms;
+using Xamarin.Forms.OpenWhatsApp;
+using Xamarin.Forms.Xaml;
+
+namespace Matrimonial
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class Call : ContentPage
+    {
+        public Call()
+        {
+            this.InitializeComponent();
+            // Binding to the page itself makes the logo's ImageUrl binding resolve against this
+            // class.
+            BindingContext = this;
+            lbl_sitename.Text = App.SiteName;
+            lbl_site_contact_info.Text = App.OfficeAddress;
+            LoadLogo();
+            btnCall.Source = App.api_url + "/images/phone.png";
+            btnWhatsAppChat.Source = App.api_url + "/images/whatsapp.png";
+            ContactnumberHistory();
+        }
+
+        public void LoadLogo()
+        {
+           
+            string URL = App.api_url + "/Logo/" + App.SiteId + ".png";
+            try
+            {
+                img_logo.Source = URL;
+            }
+            catch (WebException ex)
+            {
+                img_logo.Source = App.api_url + "/Logo/0.png";
+            }
+        }
+
+        async void btnCall_OnClicked(object sender, EventArgs e)
+        {
+           if(!string.IsNullOrEmpty(lbl_phone.Text))
+            {
+                // The label carries a display prefix; it is stripped so only the number reaches
+                // the dialer.
+                await CallMe(lbl_phone.Text.Replace("Phone     : ", ""));
+            }
+        }
+
+        public void ContactnumberHistory()
+        {
+            CallAPI M = new CallAPI();
+            XmlDocument oMatrimonial = new XmlDocument();
+            oMatrimonial = M.GetNextCallDetails(App.ProfileId);
+            if (oMatrimonial != null)
+            {
+                for (int i = 0; i < oMatrimonial.GetElementsByTagName("mob").Count; i++)
+                {
+                    // Every pass reads index 0, so a reply with several "mob" elements shows the
+                    // first record once per element and appends that same history line each time.
+                    lbl_phone.Text = "Phone     : " + CheckXMLNode(oMatrimonial.GetElementsByTagName("mob")[0]);
+                    lbl_history.Text += CheckXMLNode(oMatrimonial.GetElementsByTagName("name")[0]) + " " + 
+                        CheckXMLNode(oMatrimonial.GetElementsByTagName("call_time")[0]).Replace("T"," ").Replace("+05:30", " ") + " : " + 
+                        CheckXMLNode(oMatrimonial.GetElementsByTagName("call_status")[0])+"\n";
+                }
+                // The line added when all three tags are absent is " : " plus a newline, which
+                // never equals ":", so this replacement depends on what the service returns.
+                if (lbl_history.Text == ":")
+                    lbl_history.Text = "No previous history...";
+            }
+        }
+
+        public string CheckXMLNode(XmlNode li)
+        {
+            try
+            {
+                // A missing tag yields a null node, which throws here and becomes an empty string.
+                return li.InnerXml.ToString();
+            }
+            catch (Exception ex)
+            {
+                return "";
+            }
+        }
+
+        async void btnWhatsAppChat_OnClicked(object sender, EventArgs e)
+        {
+            try
+            {
+                // The country code is prepended to the stripped number; a label without the prefix
+                // would pass its text through unchanged.
+                Chat.Open("91" + lbl_phone.Text.Replace("Phone     : ", ""), "Hi,");
+            }
+            catch (Exception ex)
+            {
+                await DisplayAlert("Erro", ex.Message, "OK");
+            }
+        }
+
+        async public Task CallMe(string number)
+        {
+            try
+            {
+                PhoneDialer.Open(number);
+            }
+            catch (FeatureNotSupportedException ex)
+            {
+                // Phone Dialer is not supported on this device.
+            }
+            catch (Exception ex)
+            {
+                // Other error has occurred.
+            }
+        }
+
+        void btnNext_OnClicked(object sender, EventArgs e)
+        {
+            // History text is appended rather than reset, so each next record adds to the earlier
+            // lines.
+            ContactnumberHistory();
+        }
+
+        void btnStatus_OnClicked(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(lbl_phone.Text))
+                return;
+            // The modal receives the bare number, taken from the label as it stands when tapped.
+            string number = lbl_phone.Text.Replace("Phone     : ", "");
+            Navigation.PushModalAsync(new CallFeedback(number, 1));
+        }
+
+        void btnHome_OnClicked(object sender, EventArgs e)
+        {
+           Navigation.PushModalAsync(new Home());
+        }
+    }
+}
