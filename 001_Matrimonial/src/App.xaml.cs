@@ -1,5 +1,4 @@
 using Plugin.PushNotification;
-using Matrimonial.Helpers;
 using System.Net.Http;
 using Xamarin.Essentials;
 using Xamarin.Forms;

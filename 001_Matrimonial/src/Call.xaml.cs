@@ -59,16 +59,15 @@ namespace Matrimonial
             {
                 for (int i = 0; i < oMatrimonial.GetElementsByTagName("mob").Count; i++)
                 {
-                    // Every pass reads index 0, so a reply with several "mob" elements shows the
-                    // first record once per element and appends that same history line each time.
-                    lbl_phone.Text = "Phone     : " + CheckXMLNode(oMatrimonial.GetElementsByTagName("mob")[0]);
-                    lbl_history.Text += CheckXMLNode(oMatrimonial.GetElementsByTagName("name")[0]) + " " + 
-                        CheckXMLNode(oMatrimonial.GetElementsByTagName("call_time")[0]).Replace("T"," ").Replace("+05:30", " ") + " : " + 
-                        CheckXMLNode(oMatrimonial.GetElementsByTagName("call_status")[0])+"\n";
+                    // Each pass reads record i, so every history line of the number is shown once.
+                    lbl_phone.Text = "Phone     : " + CheckXMLNode(oMatrimonial.GetElementsByTagName("mob")[i]);
+                    lbl_history.Text += CheckXMLNode(oMatrimonial.GetElementsByTagName("name")[i]) + " " + 
+                        CheckXMLNode(oMatrimonial.GetElementsByTagName("call_time")[i]).Replace("T"," ").Replace("+05:30", " ") + " : " + 
+                        CheckXMLNode(oMatrimonial.GetElementsByTagName("call_status")[i])+"\n";
                 }
-                // The line added when all three tags are absent is " : " plus a newline, which
-                // never equals ":", so this replacement depends on what the service returns.
-                if (lbl_history.Text == ":")
+                // A number not called yet comes as one record with empty name, call_time and
+                // call_status, which writes "  : " and a line break.
+                if (lbl_history.Text == "  : \n")
                     lbl_history.Text = "No previous history...";
             }
         }

@@ -140,7 +140,7 @@ namespace Matrimonial
             CallAPI context = new CallAPI();
 
             XmlDocument response = new XmlDocument();
-            response = context.FeedBack(App.ProfileId, profile_id, mob_number, feedback_value);
+            context.FeedBack(App.ProfileId, profile_id, mob_number, feedback_value);
 
             // The feedback call's response is not checked; navigation happens either way.
             if (profile_id != "0")

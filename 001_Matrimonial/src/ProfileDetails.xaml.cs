@@ -8,6 +8,7 @@ using Plugin.Share;
 using Plugin.Share.Abstractions;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 
 namespace Matrimonial
 {

@@ -1,4 +1,3 @@
-using Matrimonial.Services;
 using System;
 using System.Xml;
 using System.Net;
@@ -165,7 +164,7 @@ namespace Matrimonial
 
         private void btnCancel_OnClicked(object sender, EventArgs e)
         {
-
+            Navigation.PushModalAsync(new Home());
         }
 
         /// <summary>

@@ -7,7 +7,6 @@ namespace Matrimonial {
 	/// <summary>
 	/// Aapt generated file
 	/// </summary>
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public partial class Resource {
 		public class Id {
 			
