@@ -142,7 +142,10 @@ namespace Phone
             page.SendDisappearing();
             modals.RemoveAt(modals.Count - 1);
             Top.SendAppearing();
-            return Task.FromResult(page);
+            // As on the phone, the pop ends after the work at hand (its animation), not at once.
+            var popped = new TaskCompletionSource<Page>();
+            SynchronizationContext.Current.Post(_ => popped.SetResult(page), null);
+            return popped.Task;
         }
 
         public void InsertPageBefore(Page page, Page before) => throw new NotSupportedException();
