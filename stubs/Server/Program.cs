@@ -19,8 +19,9 @@ public static class Program
     {
         var builder = WebApplication.CreateBuilder(args);
         builder.Logging.ClearProviders();
-        var app = builder.Build();
         var store = new Store(builder.Configuration["data"] ?? Path.Combine(AppContext.BaseDirectory, "seed.json"));
+        builder.Services.AddSingleton(store);
+        var app = builder.Build();
 
         app.MapGet("/services/{name}.ashx", (string name, HttpRequest request) =>
         {

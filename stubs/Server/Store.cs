@@ -39,7 +39,8 @@ public class Store
     public readonly Dictionary<string, byte[]> PhotoFiles = new();
     readonly HashSet<(string From, string To)> interests = new(), visits = new(), addressViews = new();
     readonly List<(string From, string To, string Text)> chats = new();
-    readonly List<Row> savedSearches = new(), payments = new(), calls = new(), suggestions = new(), history = new();
+    readonly List<Row> savedSearches = new(), payments = new(), calls = new(), history = new();
+    public readonly List<Row> Suggestions = new();
     readonly List<string> subscribed = new();
     readonly Dictionary<string, DateTimeOffset> lastCalled = new();
     readonly Dictionary<string, Row> horoscopes = new();
@@ -57,7 +58,7 @@ public class Store
     static string Get(Row row, string key) => row.TryGetValue(key, out string v) ? v ?? "" : "";
     string NewId() => (nextId++).ToString();
 
-    Row Profile(string id) => profiles.FirstOrDefault(p => p["Id"] == id);
+    public Row Profile(string id) => profiles.FirstOrDefault(p => p["Id"] == id);
     static bool IsStaff(Row p) => p != null && (Get(p, "UserStatus") is "1" or "2" or "3");
     static bool Deleted(Row p) => Get(p, "UserStatus") == "4";
     IEnumerable<Row> Members => profiles.Where(p => !IsStaff(p) && !Deleted(p));
@@ -365,7 +366,7 @@ public class Store
     {
         string time = Iso(Now);
         var s = new Row { ["id"] = NewId(), ["staff"] = staff, ["from"] = from, ["to"] = to, ["Reason"] = "Suggested", ["createdAt"] = time, ["updatedAt"] = time };
-        suggestions.Add(s);
+        Suggestions.Add(s);
         history.Add(new Row { ["id"] = NewId(), ["suggestion"] = s["id"], ["from"] = from, ["to"] = to, ["status"] = "0",
             ["created_at"] = time, ["status_text"] = "Suggested", ["comments"] = "Suggested by " + staff });
         return Reply();
@@ -373,7 +374,7 @@ public class Store
 
     XElement SuggestionList(string staff, string profileId)
     {
-        var list = suggestions.Where(s => profileId switch { "" or null => s["staff"] == staff, "0" => true, _ => s["from"] == profileId || s["to"] == profileId });
+        var list = Suggestions.Where(s => profileId switch { "" or null => s["staff"] == staff, "0" => true, _ => s["from"] == profileId || s["to"] == profileId });
         return Reply(list.Select(s =>
         {
             Row from = Profile(s["from"]) ?? new Row(), to = Profile(s["to"]) ?? new Row();
@@ -385,7 +386,7 @@ public class Store
 
     XElement UpdateSuggestion(Func<string, string> header)
     {
-        var s = suggestions.FirstOrDefault(x => x["id"] == header("suggestion_id"));
+        var s = Suggestions.FirstOrDefault(x => x["id"] == header("suggestion_id"));
         if (s == null)
             return Reply();
         string time = Iso(Now);

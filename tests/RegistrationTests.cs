@@ -1,0 +1,70 @@
+using static Tests.Session;
+
+namespace Tests;
+
+/// <summary>Jobs 5 and 6: registering a profile with its details, and editing one.</summary>
+public class RegistrationTests
+{
+    static readonly string[] NewProfile = { "tap Registration", "type mobile_number 9847199999", "type name Meera Nair",
+        "pick gender Female", "pick DOB 1998-04-01", "type address Temple Road", "pick district Kollam", "type height 158",
+        "pick religion Hindu", "pick religion Muslim", "pick religion Hindu", "pick caste Ezhava", "type password meera1" };
+
+    [Fact]
+    public void Register_a_new_profile_fill_its_details_then_log_in()
+    {
+        using var s = new Session();
+        string screen = s.Run("guest", NewProfile.Concat(new[] { "tap Register", "type complextion Fair",
+            "type education_details BA", "type AboutMe Calm", "tap Update Profile Details", "back" }).ToArray());
+        Assert.Contains("picker caste: (**Caste) [Nair|Ezhava|Brahmin|Viswakarma]", After(screen, "pick religion Hindu"));
+        Assert.Contains("picker caste: (**Caste) [Sunni|Shia]", After(screen, "pick religion Muslim"));
+        Assert.Contains("label lbl_header: Profile Id : 1006", After(screen, "tap Register"));
+        Assert.Contains("webview web_page: " + s.Url + "/PhotoUpload.aspx?profile_id=1006", After(screen, "tap Update Profile Details"));
+        Assert.Contains("== MainPage", After(screen, "back"));
+        var stored = s.Store.Profile("1006");
+        Assert.Equal(("Meera Nair", "1998-04-01", "Ezhava", "Fair", "Graduate :-BA", "-1"),
+            (stored["Name"], stored["DOB"], stored["Caste"], stored["Complexion"], stored["Education"], stored["UserStatus"]));
+
+        s.SignIn("1006", "meera1");
+        Assert.Contains("[0] Edit Profile", s.Run("1006", "tap Continue"));
+    }
+
+    [Fact]
+    public void Register_checks_every_field_and_a_known_number()
+    {
+        using var s = new Session();
+        string empty = After(s.Run("guest", "tap Registration", "tap Register"), "tap Register");
+        foreach (string check in new[] { "**Please enter name", "**Please select gender", "**Please select valied date of birth",
+                     "**Please ener address", "**Please select district", "**Please enter height in cm", "**Please select religion",
+                     "**Please select caste", "**Please ener password", "**Please ener mobile number with 10 digits" })
+            Assert.Contains(check, empty);
+        Assert.Contains("ALERT Alert: **Please enter name", empty);
+
+        string known = s.Run("guest", NewProfile.Select(c => c.Replace("9847199999", "9847100002")).Append("tap Register").ToArray());
+        Assert.Contains("ALERT Alert: This mobile number is already exists with profile Anjali Thomas(1002)", After(known, "tap Register"));
+        Assert.Contains("== ProfileLogin", After(known, "tap Register"));
+        Assert.Null(s.Store.Profile("1006"));
+    }
+
+    [Fact]
+    public void Edit_a_profile_and_its_details()
+    {
+        using var s = new Session();
+        s.SignIn("1001", "arun123");
+        string screen = s.Run("1001", "tap Continue", "select li_menu 8", "type name Arun K", "tap Register",
+            "type DesignationDetails Architect", "tap Update Profile Details");
+        string form = After(screen, "select li_menu 8");
+        Assert.Contains("entry name: Arun Kumar", form);
+        Assert.Contains("picker caste: Roman Catholic", form);
+        Assert.Contains("datepicker DOB: 1996-05-10", form);
+        Assert.Contains("entry complextion: Fair", After(screen, "tap Register"));
+        Assert.Contains("PhotoUpload.aspx?profile_id=1001", After(screen, "tap Update Profile Details"));
+        Assert.Equal(("Arun K", "Architect"), (s.Store.Profile("1001")["Name"], s.Store.Profile("1001")["Designation"]));
+
+        // Staff edit another profile from its details page.
+        s.SignIn("1000", "staff123");
+        string staff = s.Run("1000", "tap Continue", "select li_menu 1", "select li_menu 2", "tap btnEdit", "type height 161", "tap Register");
+        Assert.Contains("entry name: Bincy Joseph", After(staff, "tap btnEdit"));
+        Assert.Contains("label lbl_header: Profile Id : 1003", After(staff, "tap Register"));
+        Assert.Equal("161", s.Store.Profile("1003")["Height"]);
+    }
+}
