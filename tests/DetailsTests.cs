@@ -6,11 +6,12 @@ namespace Tests;
 public class DetailsTests
 {
     [Fact]
-    public void A_member_sees_details_horoscope_photos_and_may_express_interest_or_pay()
+    public async Task A_member_sees_details_horoscope_photos_and_may_express_interest_or_pay()
     {
         using var s = new Session();
-        new HttpClient().PostAsync(s.Url + "/Horoscope.aspx?profile_id=1002", new FormUrlEncodedContent(new Dictionary<string, string>
-            { ["star"] = "Rohini", ["horoscopeType"] = "Papam", ["shishtadasa"] = "Chandra 4y", ["birthTime"] = "06:30" })).Wait();
+        // The horoscope as saved on the site's horoscope page.
+        await new HttpClient().PostAsync(s.Url + "/Horoscope.aspx?profile_id=1002", new FormUrlEncodedContent(new Dictionary<string, string>
+            { ["star"] = "Rohini", ["horoscopeType"] = "Papam", ["shishtadasa"] = "Chandra 4y", ["birthTime"] = "06:30" }));
         s.SignIn("1001", "arun123");
         string screen = s.Run("1001", "tap Continue", "select li_menu 0", "select li_menu 0", "tap Express Interest", "tap Payment is Pending");
         string details = After(screen, "select li_menu 0", 2);
