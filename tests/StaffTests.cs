@@ -31,7 +31,7 @@ public class StaffTests
     }
 
     /// <summary>The staff suggest Arun (1001) to Anjali (1002), from Anjali's matches.</summary>
-    static void Suggest(Session s) => s.Run("1000", "tap Continue", "select li_menu 1", "select li_menu 1", "tap Match Cases", "tap Search",
+    static string Suggest(Session s) => s.Run("1000", "tap Continue", "select li_menu 1", "select li_menu 1", "tap Match Cases", "tap Search",
         "select li_menu 0", "tap btnSuggestedTo");
 
     [Fact]
@@ -39,8 +39,7 @@ public class StaffTests
     {
         using var s = new Session();
         s.SignIn("1000", "staff123");
-        string made = s.Run("1000", "tap Continue", "select li_menu 1", "select li_menu 1", "tap Match Cases", "tap Search",
-            "select li_menu 0", "tap btnSuggestedTo");
+        string made = Suggest(s);
         Assert.Contains("label lbl_selected_profile: Selected Profile : Anjali Thomas (1002)", After(made, "tap Match Cases"));
         Assert.Contains("label lbl_message: This profile is suggested to 1002", After(made, "tap btnSuggestedTo"));
 

@@ -122,7 +122,7 @@ namespace Phone
         readonly List<Page> modals = new List<Page>();
 
         public IReadOnlyList<Page> ModalStack => modals;
-        public IReadOnlyList<Page> NavigationStack => modals;
+        public IReadOnlyList<Page> NavigationStack => new Page[0];
         public Page Top => modals.Count > 0 ? modals[modals.Count - 1] : Application.Current.MainPage;
 
         public Task PushModalAsync(Page page) => PushModalAsync(page, true);

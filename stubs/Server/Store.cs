@@ -204,8 +204,7 @@ public class Store
                 var saved = savedSearches.FirstOrDefault(s => "S" + s["id"] == menuId);
                 return saved == null ? new Row[0] : Matches(saved);
         }
-        var wanted = ids.Distinct().ToList();
-        return wanted.Select(Profile).Where(p => p != null && !Deleted(p));
+        return ids.Distinct().Select(Profile).Where(p => p != null && !Deleted(p));
     }
 
     XElement ProfileRows(IEnumerable<Row> list) => Reply(list.Select(p => Record(("Id", p["Id"]),
