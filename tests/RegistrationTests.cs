@@ -49,16 +49,20 @@ public class RegistrationTests
     public void Edit_a_profile_and_its_details()
     {
         using var s = new Session();
-        s.SignIn("1001", "arun123");
-        string screen = s.Run("1001", "tap Continue", "select li_menu 8", "type name Arun K", "tap Register",
-            "type DesignationDetails Architect", "tap Update Profile Details");
+        s.SignIn("1002", "anjali123");
+        string screen = s.Run("1002", "tap Continue", "select li_menu 8", "type name Anjali T", "tap Register",
+            "type DesignationDetails Professor", "tap Update Profile Details");
         string form = After(screen, "select li_menu 8");
-        Assert.Contains("entry name: Arun Kumar", form);
+        Assert.Contains("entry name: Anjali Thomas", form);
         Assert.Contains("picker caste: Roman Catholic", form);
-        Assert.Contains("datepicker DOB: 1996-05-10", form);
-        Assert.Contains("entry complextion: Fair", After(screen, "tap Register"));
-        Assert.Contains("PhotoUpload.aspx?profile_id=1001", After(screen, "tap Update Profile Details"));
-        Assert.Equal(("Arun K", "Architect"), (s.Store.Profile("1001")["Name"], s.Store.Profile("1001")["Designation"]));
+        Assert.Contains("datepicker DOB: 2000-03-15", form);
+        Assert.Contains("picker education: Post Graduate [", After(screen, "tap Register"));
+        Assert.Contains("entry education_details: MSc (", After(screen, "tap Register"));
+        Assert.Contains("PhotoUpload.aspx?profile_id=1002", After(screen, "tap Update Profile Details"));
+        var stored = s.Store.Profile("1002");
+        Assert.Equal(("Anjali T", "Professor", "Post Graduate :-MSc"), (stored["Name"], stored["Designation"], stored["Education"]));
+        // The edit keeps the password, so the saved login still continues.
+        Assert.Contains("== Home", After(s.Run("1002", "tap Continue"), "tap Continue"));
 
         // Staff edit another profile from its details page.
         s.SignIn("1000", "staff123");

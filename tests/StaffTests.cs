@@ -6,7 +6,7 @@ namespace Tests;
 public class StaffTests
 {
     [Fact]
-    public void Calls_show_each_number_with_its_whole_history()
+    public void Calls_show_each_number_with_its_own_whole_history()
     {
         using var s = new Session();
         s.SignIn("1000", "staff123");
@@ -18,6 +18,7 @@ public class StaffTests
         Assert.Contains("label lbl_feedback: Call Feedback from 9847100001", After(screen, "tap Update Call Status"));
         Assert.Contains("label lbl_phone: Phone     : 9847100002", After(screen, "tap Submit"));
         Assert.Contains("label lbl_phone: Phone     : 9847100003", After(screen, "tap Next Record"));
+        Assert.EndsWith("label lbl_history: No previous history...", After(screen, "tap Next Record"));
         Assert.Contains("OPEN https://wa.me/919847100003?text=Hi%2C", After(screen, "tap btnWhatsAppChat"));
         Assert.Contains("== Call", After(screen, "tap btnCall"));
         Assert.Contains("== Home", After(screen, "tap Home"));
@@ -27,7 +28,7 @@ public class StaffTests
         string round = s.Run("1000", "tap Continue", "select li_menu 4", "tap Next Record", "tap Next Record", "tap Next Record", "tap Next Record");
         string history = After(round, "tap Next Record", 4);
         Assert.Contains("label lbl_phone: Phone     : 9847100001", history);
-        Assert.Matches(@"Office Staff \S+ \S+ +: Not attended the call\n +Office Staff \S+ \S+ +: Waiting for response\n", history);
+        Assert.Matches(@"label lbl_history: Office Staff \S+ \S+ +: Not attended the call\n +Office Staff \S+ \S+ +: Waiting for response\n *\n", history);
     }
 
     /// <summary>The staff suggest Arun (1001) to Anjali (1002), from Anjali's matches.</summary>

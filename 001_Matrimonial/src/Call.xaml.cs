@@ -117,8 +117,8 @@ namespace Matrimonial
 
         void btnNext_OnClicked(object sender, EventArgs e)
         {
-            // History text is appended rather than reset, so each next record adds to the earlier
-            // lines.
+            // The history is started afresh, so only the next number's lines are shown.
+            lbl_history.Text = "";
             ContactnumberHistory();
         }
 

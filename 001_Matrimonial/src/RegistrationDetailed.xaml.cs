@@ -38,14 +38,14 @@ namespace Matrimonial
                     {
                         complextion.Text = CheckXMLNode(doc.GetElementsByTagName("Complexion")[0]);
                         healthproblem.Text = CheckXMLNode(doc.GetElementsByTagName("HealthProblem")[0]);
-                        // Text before the first ':' is the level and text after it is the detail.
-                        // A value with two or more colons splits into more than two parts, so
-                        // neither branch below fills the detail field.
-                        string[] edu_details = CheckXMLNode(doc.GetElementsByTagName("Education")[0]).Split(':');
+                        // The value is saved as level + " :-" + detail, so it is split the same way.
+                        // A value with " :-" twice splits into three parts, so neither branch below
+                        // fills the detail field.
+                        string[] edu_details = CheckXMLNode(doc.GetElementsByTagName("Education")[0]).Split(new[] { " :-" }, StringSplitOptions.None);
                         if (edu_details.Length == 2)
                         {
                             education_details.Text = edu_details[1];
-                            education.ItemDisplayBinding = new Binding(edu_details[0]);
+                            education.SelectedItem = edu_details[0];
                         }
                             
 

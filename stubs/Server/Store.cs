@@ -293,7 +293,7 @@ public class Store
             p = new Row
             {
                 ["Id"] = (profiles.Max(x => Number(x["Id"])) + 1).ToString(), ["UserStatus"] = "-1", ["PaidStatus"] = "0",
-                ["UserOwner"] = header("user_id") ?? "0",
+                ["UserOwner"] = header("user_id") ?? "0", ["Password"] = header("password") ?? "",
                 ["SiteId"] = seed.sites.Any(s => s["id"] == site) ? site : seed.sites[0]["id"]
             };
             profiles.Add(p);
@@ -302,8 +302,7 @@ public class Store
         p["Gender"] = header("gender") == "Female" ? "1" : "0";
         p["DOB"] = dob.ToString("yyyy-MM-dd");
         foreach (var (h, field) in new[] { ("mobile_number", "Phone"), ("email", "EMail"), ("address", "Address"), ("district", "District"),
-                     ("state", "State"), ("height", "Height"), ("religion", "Religion"), ("caste", "Caste"), ("maritalstatus", "MaritalStatus"),
-                     ("password", "Password") })
+                     ("state", "State"), ("height", "Height"), ("religion", "Religion"), ("caste", "Caste"), ("maritalstatus", "MaritalStatus") })
             p[field] = header(h) ?? "";
         return Reply(Record(("Id", p["Id"])));
     }
