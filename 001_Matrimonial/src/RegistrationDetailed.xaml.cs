@@ -90,7 +90,7 @@ namespace Matrimonial
 
             string married_status = "No";
             // The saved value is built as "<level> :-<detail>", for example "Graduate :-BSc
-            // Physics". The loader above splits that value on ':'.
+            // Physics". The loader above splits that value on " :-".
             string educationdetails = education.SelectedItem.ToString() + " :-" + education_details.Text;
             // The "health problem" entry is sent in the married-status slot. It falls back to "No"
             // only when the text is null, not when it is empty.
