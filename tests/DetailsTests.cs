@@ -113,11 +113,13 @@ public class DetailsTests
     [Fact]
     public void Call_feedback_after_calling_a_profile()
     {
-        using var s = new Session();
+        // Arun's one photo is not flagged as his profile photo.
+        using var s = new Session(seed => seed.Replace("\"ProfileId\": \"1001\", \"ProfileImg\": \"1\"", "\"ProfileId\": \"1001\", \"ProfileImg\": \"0\""));
         s.SignIn("1000", "staff123");
         string screen = s.Run("1000", "tap Continue", "select li_menu 1", "select li_menu 0", "tap View Contact details", "tap btnCall",
-            "pick feedback Not interested", "tap Submit");
+            "tap img_profile", "back", "pick feedback Not interested", "tap Submit");
         Assert.Contains("label lbl_feedback: Call Feedback from Arun Kumar", After(screen, "tap btnCall"));
+        Assert.Contains("label lbl_cnt: 1/1", After(screen, "tap img_profile"));
         Assert.Contains("label lbl_profile_id: Profile ID : 1001", After(screen, "tap Submit"));
         Assert.Contains("== ProfileDetails", After(screen, "tap Submit"));
         string calls = s.Run("1000", "tap Continue", "select li_menu 4", "tap Next Record", "tap Next Record", "tap Next Record", "tap Next Record");

@@ -56,6 +56,12 @@ public class ListTests
         Assert.Contains("label lbl_site_contact_info: Caste :Roman Catholic  District :All District  Age :22 to 29  Height :154cm to 174cm", results);
         Assert.Contains("[1] 1003 Bincy Joseph", results);
         Assert.DoesNotContain("[16]", After(saved, "tap Clear Search Results"));
+
+        // A profile with no height: its heights are left for the user to choose.
+        using var t = new Session(seed => seed.Replace("\"Height\": \"160\"", "\"Height\": \"\""));
+        t.SignIn("1003", "bincy123");
+        string chosen = t.Run("1003", "tap Continue", "select li_menu 6", "pick Height1 170", "pick Height2 180", "tap Search");
+        Assert.Contains("[0] 1001 Arun Kumar", After(chosen, "tap Search"));
     }
 
     [Fact]

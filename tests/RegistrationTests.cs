@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using static Tests.Session;
 
 namespace Tests;
@@ -26,6 +27,24 @@ public class RegistrationTests
 
         s.SignIn("1006", "meera1");
         Assert.Contains("[0] Edit Profile", s.Run("1006", "tap Continue"));
+
+        // Staff register one (Home M9) with no password box: its generated password is texted.
+        s.SignIn("1000", "staff123");
+        var sms = new StringWriter();
+        TextWriter console = Console.Out;
+        Console.SetOut(sms);
+        try
+        {
+            s.Run("1000", new[] { "tap Continue", "select li_menu 2" }.Concat(NewProfile.Skip(1).SkipLast(1))
+                .Select(c => c.Replace("9847199999", "9847199998")).Append("tap Register").ToArray());
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        string password = Regex.Match(sms.ToString(), "SMS to 9847199998: Your password for profile 1007 is (\\d{4})").Groups[1].Value;
+        s.SignIn("1007", password);
+        Assert.Contains("[0] Edit Profile", s.Run("1007", "tap Continue"));
     }
 
     [Fact]
@@ -48,27 +67,40 @@ public class RegistrationTests
     [Fact]
     public void Edit_a_profile_and_its_details()
     {
-        using var s = new Session();
+        // Bincy's education level was stored by other means than this app's picker.
+        using var s = new Session(seed => seed.Replace("Graduate :-BCom", "Diploma :-BCom"));
         s.SignIn("1002", "anjali123");
-        string screen = s.Run("1002", "tap Continue", "select li_menu 8", "type name Anjali T", "tap Register",
-            "type DesignationDetails Professor", "tap Update Profile Details");
+        string screen = s.Run("1002", "tap Continue", "select li_menu 8", "type name Anjali T", "type address കോട്ടയം", "tap Register",
+            "type address Hill View & Sons", "tap Register", "type AboutMe ശാന്തം", "tap Update Profile Details",
+            "type AboutMe Calm", "type DesignationDetails Professor", "tap Update Profile Details");
         string form = After(screen, "select li_menu 8");
         Assert.Contains("entry name: Anjali Thomas", form);
         Assert.Contains("picker caste: Roman Catholic", form);
         Assert.Contains("datepicker DOB: 2000-03-15", form);
-        Assert.Contains("picker education: Post Graduate [", After(screen, "tap Register"));
-        Assert.Contains("entry education_details: MSc (", After(screen, "tap Register"));
-        Assert.Contains("PhotoUpload.aspx?profile_id=1002", After(screen, "tap Update Profile Details"));
+        // A save that fails (text a request header can't carry) stays on its page.
+        Assert.Contains("ALERT Alert: Failed to register.", After(screen, "tap Register"));
+        Assert.Contains("== Registration\n", After(screen, "tap Register"));
+        Assert.Contains("picker education: Post Graduate [", After(screen, "tap Register", 2));
+        Assert.Contains("entry education_details: MSc (", After(screen, "tap Register", 2));
+        Assert.Contains("label lbl_message: Please check your internet connectivity", After(screen, "tap Update Profile Details"));
+        Assert.Contains("PhotoUpload.aspx?profile_id=1002", After(screen, "tap Update Profile Details", 2));
         var stored = s.Store.Profile("1002");
         Assert.Equal(("Anjali T", "Professor", "Post Graduate :-MSc"), (stored["Name"], stored["Designation"], stored["Education"]));
-        // The edit keeps the password, so the saved login still continues.
-        Assert.Contains("== Home", After(s.Run("1002", "tap Continue"), "tap Continue"));
+        // The edit keeps the password, so the saved login still continues; an '&' reads back as itself.
+        string again = s.Run("1002", "tap Continue", "select li_menu 8");
+        Assert.Contains("== Home", After(again, "tap Continue"));
+        Assert.Contains("entry address: Hill View & Sons (", After(again, "select li_menu 8"));
 
-        // Staff edit another profile from its details page.
+        // Staff edit another profile from its details page, and their own (a marital status the picker lacks).
         s.SignIn("1000", "staff123");
-        string staff = s.Run("1000", "tap Continue", "select li_menu 1", "select li_menu 2", "tap btnEdit", "type height 161", "tap Register");
+        string staff = s.Run("1000", "tap Continue", "select li_menu 1", "select li_menu 2", "tap btnEdit", "type height 161", "tap Register",
+            "tap Update Profile Details", "pick education Tech.Diploma", "tap Update Profile Details");
         Assert.Contains("entry name: Bincy Joseph", After(staff, "tap btnEdit"));
         Assert.Contains("label lbl_header: Profile Id : 1003", After(staff, "tap Register"));
         Assert.Equal("161", s.Store.Profile("1003")["Height"]);
+        Assert.Contains("label lbl_message: **Please select education", After(staff, "tap Update Profile Details"));
+        Assert.Equal("Tech.Diploma :-BCom", s.Store.Profile("1003")["Education"]);
+        string own = s.Run("1000", "tap Continue", "select li_menu 3", "type search_text 1000", "tap Search", "select li_menu 0", "tap btnEdit", "tap Register");
+        Assert.Contains("ALERT Alert: **Please select marital status", After(own, "tap Register"));
     }
 }

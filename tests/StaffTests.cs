@@ -46,7 +46,8 @@ public class StaffTests
 
         string screen = s.Run("1000", "tap Continue", "select li_menu 5", "select li_menu 0", "tap Submit",
             "type txtComments Called both", "type days 3", "pick processstatus Processing", "tap Submit",
-            "type txtComments Call later", "type days 5", "pick duration Hours", "tap Submit", "back", "back", "back", "select li_menu 6");
+            "type txtComments വിളിക്കുക", "tap Submit", "type txtComments Call later", "type days", "pick duration Hours", "tap Submit",
+            "back", "back", "back", "select li_menu 6");
         string list = After(screen, "select li_menu 5");
         Assert.Contains("[0]   Anjali Thomas (1002) Paid     No Aggrement\n        Arun Kumar (1001) Not Paid     No Aggrement\n        Status:Suggested", list);
         string details = After(screen, "select li_menu 0");
@@ -59,6 +60,10 @@ public class StaffTests
         Assert.Matches(@"label lbl_request_status: \S+ \S+:Processing:-Called both\n +\S+ \S+:Suggested:-Suggested by 1000", updated);
         Assert.Contains("picker processstatus: Processing", updated);
         Assert.Contains("entry days: 0 ", updated);
+        // A status that can't be sent keeps its comment; an empty Call After counts as none.
+        Assert.Contains("label lbl_message: Please check your internet connectivity", After(screen, "tap Submit", 3));
+        Assert.Contains("entry txtComments: വിളിക്കുക (", After(screen, "tap Submit", 3));
+        Assert.Matches(@"label lbl_request_status: \S+ \S+:Processing:-Call later\n", After(screen, "tap Submit", 4));
         Assert.Contains("[0]   Anjali Thomas (1002)", After(screen, "select li_menu 6"));
         Assert.Contains("Status:Processing", After(screen, "select li_menu 6"));
     }

@@ -640,10 +640,9 @@ namespace Matrimonial
         }
 
         /// <summary>
-        /// Void with an empty catch, so the caller cannot learn whether the code was sent or not;
-        /// any failure is silently dropped.
+        /// Returns 1 once the server takes the code, 0 when it fails.
         /// </summary>
-        public void ReferenceCode(string profile_id, string code)
+        public int ReferenceCode(string profile_id, string code)
         {
             try
             {
@@ -652,12 +651,13 @@ namespace Matrimonial
                 client.Headers.Add("profile_id", profile_id);
                 client.Headers.Add("code", code);
                 client.DownloadString(url);
+                return 1;
             }
             catch (Exception)
             {
                 // Every exception ends here, including a malformed address and a rejected header
                 // value.
-                ;
+                return 0;
             }
         }
         
@@ -782,9 +782,9 @@ namespace Matrimonial
         }
 
         /// <summary>
-        /// Also void with an empty catch, so a failed status update leaves no trace for the caller.
+        /// Returns 1 once the server takes the status update, 0 when it fails.
         /// </summary>
-        public void SuggestionStatusUpdation(string suggestion_id, string status_value, string status_text, string comments, int call_after_hr)
+        public int SuggestionStatusUpdation(string suggestion_id, string status_value, string status_text, string comments, int call_after_hr)
         {
             try
             {
@@ -800,10 +800,11 @@ namespace Matrimonial
                 // or negative value is passed through unchanged.
                 client.Headers.Add("call_after_hr", call_after_hr.ToString());
                 client.DownloadString(url);
+                return 1;
             }
             catch (Exception)
             {
-                ;
+                return 0;
             }
         }
 

@@ -106,13 +106,14 @@ namespace Matrimonial
         }
 
         /// <summary>
-        /// Returns "" when the node is null, so missing tags read as empty text.
+        /// Returns "" when the node is null, so missing tags read as empty text. The node's text
+        /// is read, so "&amp;" comes back as "&".
         /// </summary>
         public string CheckXMLNode(XmlNode li)
         {
             try
             {
-                return li.InnerXml.ToString();
+                return li.InnerText.ToString();
             }
             catch (Exception)
             {
@@ -125,7 +126,8 @@ namespace Matrimonial
             try
             {
                 TappedEventArgs events = (TappedEventArgs)args;
-                String cmd = ((object)events.Parameter).ToString();                
+                // No photo flagged as the profile photo leaves the parameter unset.
+                String cmd = events.Parameter?.ToString();                
                 Navigation.PushModalAsync(new ShowPopupDemo(li_profile_image));
             }
             catch (Exception ex)

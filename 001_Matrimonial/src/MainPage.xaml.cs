@@ -16,9 +16,8 @@ namespace Matrimonial
                 {
                     if (Application.Current.Properties.Count > 0)
                     {
-                        // Reading a missing key throws, and the catch below swallows it, so a
-                        // store with other keys but no ProfileId keeps the new-user buttons.
-                        if (Application.Current.Properties["ProfileId"] != null)
+                        // A store with other keys but no ProfileId keeps the new-user buttons.
+                        if (Application.Current.Properties.ContainsKey("ProfileId") && Application.Current.Properties["ProfileId"] != null)
                         {
                             Continue.IsVisible = true;
                             btnRegistration.IsVisible = false;

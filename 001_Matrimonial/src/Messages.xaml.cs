@@ -76,7 +76,7 @@ namespace Matrimonial
             try
             {
                 TappedEventArgs e = (TappedEventArgs)args;
-                var str = e.Parameter.ToString();
+                var str = e.Parameter?.ToString();
                 Navigation.PushModalAsync(new ShowPopupDemo(li_profile_image));
             }
             catch (Exception er) {

@@ -191,7 +191,7 @@ namespace Matrimonial
             try
             {
                 TappedEventArgs tappedEventArgs = (TappedEventArgs)args;
-                string name = tappedEventArgs.Parameter.ToString();
+                string name = tappedEventArgs.Parameter?.ToString();
                 Navigation.PushModalAsync(new ShowPopupDemo(li_profile_image));
             }
             catch (Exception ex)
@@ -204,7 +204,7 @@ namespace Matrimonial
         {
             try
             {
-                return li.InnerXml.ToString();
+                return li.InnerText.ToString();
             }
             catch (Exception ex)
             {
@@ -497,7 +497,7 @@ namespace Matrimonial
                     img_profile2.Source = App.profile_pic_url + "/" + url + ".png";
                    
                 }
-                if (Count == 3)
+                if (Count > 2)
                 {
                    
                     string url = xmldoc.GetElementsByTagName("Id")[2].InnerXml.ToString();

@@ -94,7 +94,11 @@ namespace Matrimonial
         void btnSubmit_OnClicked(object sender, System.EventArgs e)
         {
             CallAPI api = new CallAPI();
-            api.ReferenceCode(App.ProfileId, txt_code.Text);
+            if (api.ReferenceCode(App.ProfileId, txt_code.Text) == 0)
+            {
+                DisplayAlert("Alert", "Please check your internet connectivity or try after some time", "OK");
+                return;
+            }
             DisplayAlert("Alert", "Reference code send for process..", "OK");
             Navigation.PushModalAsync(new Home());
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Security.Cryptography;
 using System.Xml;
 using Xamarin.Forms;
@@ -129,13 +130,13 @@ namespace Matrimonial
 
         /// <summary>
         /// Any null or failing node reads as an empty string, so a missing tag in the reply leaves
-        /// the field empty and does not throw.
+        /// the field empty and does not throw. The node's text is read, so "&amp;" comes back as "&".
         /// </summary>
         public string CheckXMLNode(XmlNode li)
         {
             try
             {
-                return li.InnerXml.ToString();
+                return li.InnerText.ToString();
             }
             catch (Exception exp)
             {
@@ -274,6 +275,13 @@ namespace Matrimonial
                 height.Focus();
             }
 
+            //******* Validate State ******* //
+            if (state.SelectedItem == null)
+            {
+                Message = "**Please select state\n" + Message;
+                state.Focus();
+            }
+
             //******* Validate Location ******* //
             if (district.SelectedItem == null)
             {
@@ -303,6 +311,13 @@ namespace Matrimonial
             {
                 Message = "**Please select gender\n" + Message;
                 gender.Focus();
+            }
+
+            //******* Validate Marital Status ******* //
+            if (maritalstatus.SelectedItem == null)
+            {
+                Message = "**Please select marital status\n" + Message;
+                maritalstatus.Focus();
             }
 
             //******* Validate Name ******* //
@@ -344,10 +359,10 @@ namespace Matrimonial
                 else
                     curr_password = password.Text;
 
-                string selected_dob = DOB.Date.ToString("dd/MM/yyyy");
+                // The invariant culture keeps '/' as the separator, whatever the device's culture,
+                // so the service always gets dd/MM/yyyy.
+                string selected_dob = DOB.Date.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
 
-                // Some cultures use '-' as the date separator in the "/" slot of the format, so it
-                // is replaced to always send dd/MM/yyyy.
                 selected_dob = selected_dob.Replace("-", "/");
 
                 CallAPI callAPIReg = new CallAPI();
@@ -371,9 +386,9 @@ namespace Matrimonial
                             {
                                 int noOfRecords = xmldocuser.GetElementsByTagName("Id").Count;
 
-                                // Only a user with status "0" or "-1" gets session details and has
-                                // the password texted. Status "1" or "2" keeps the current
-                                // session, and the profile is saved but nothing more is done.
+                                // Only a user with status "0" or "-1" gets session details. Status
+                                // "1" or "2" keeps the current session; the password is texted
+                                // either way.
                                 if (noOfRecords == 1 && (App.UserStatus == "0" || App.UserStatus == "-1"))
                                 {
                                     App.ProfileId = xmldocuser.GetElementsByTagName("Id")[0].InnerXml.ToString();
@@ -404,18 +419,25 @@ namespace Matrimonial
                                     // how the user learns the generated four-digit code.
                                     callAPIReg.ResendPassword(mobile_number.Text);
                                 }
+                                else if (noOfRecords == 1)
+                                    callAPIReg.ResendPassword(mobile_number.Text);
                             }
                         }
+                    }
+                    else
+                    {
+                        DisplayAlert("Alert", "Failed to register. Please contact support team or try after sometime ", "OK");
+                        return;
                     }
                 }
                 else
                 {
                     DisplayAlert("Alert", "Failed to register. Please contact support team or try after sometime ", "OK");
+                    return;
                 }
 
-                // The service's id replaces sel_profile_id only when it returns exactly one Id. On
-                // a failed new registration it stays "0", so no detailed page opens. A non-numeric
-                // id throws here.
+                // Only a save that returned exactly one Id gets here, with that id in
+                // sel_profile_id. A non-numeric id throws here.
                 if (Int32.Parse(sel_profile_id) > 0)
                 {
                     Navigation.PushModalAsync(new RegistrationDetailed(sel_profile_id));

@@ -20,8 +20,9 @@ namespace Matrimonial
 
         public void profileDetails()
         {
-            // Any service or parsing failure is swallowed, which leaves the form partly or wholly
-            // unfilled.
+            // Saving stays off until the stored details are on the form, so a service or parsing
+            // failure, which is swallowed below, can't overwrite them with a blank form.
+            btn_register.IsEnabled = false;
             try
             {
                 CallAPI api = new CallAPI();
@@ -73,6 +74,7 @@ namespace Matrimonial
                         Requirements.Text = CheckXMLNode(doc.GetElementsByTagName("RequirementforLifePartner")[0]);
 
                         nativedistrict.SelectedItem = CheckXMLNode(doc.GetElementsByTagName("NativePlace")[0]);
+                        btn_register.IsEnabled = true;
                     }
                 }
             }
@@ -80,6 +82,8 @@ namespace Matrimonial
             {
 
             }
+            if (!btn_register.IsEnabled)
+                lbl_message.Text = "Please check your internet connectivity or try after some time";
         }
         private void Register_OnClicked(object sender, EventArgs e)
         {
@@ -89,6 +93,12 @@ namespace Matrimonial
                 big_image = App.ProfileId;
 
             string married_status = "No";
+            // A stored level that is not one of the picker's items leaves it unselected.
+            if (education.SelectedItem == null)
+            {
+                lbl_message.Text = "**Please select education";
+                return;
+            }
             // The saved value is built as "<level> :-<detail>", for example "Graduate :-BSc
             // Physics". The loader above splits that value on " :-".
             string educationdetails = education.SelectedItem.ToString() + " :-" + education_details.Text;
@@ -104,6 +114,11 @@ namespace Matrimonial
                 OccupationFather.Text, NameofMother.Text, OccupationMother.Text, BrotherMarried.Text,
                 BrotherUnmarried.Text, SisterMarried.Text,SisterUnmarried.Text, AboutMe.Text, 
                 Requirements.Text, big_image);
+            if (xmldoc == null)
+            {
+                lbl_message.Text = "Please check your internet connectivity or try after some time";
+                return;
+            }
             // The id must parse as an integer or this throws. With the default "0", the update is
             // still sent but no web page opens.
             if (Int32.Parse(sel_profile_id) > 0)
@@ -120,8 +135,9 @@ namespace Matrimonial
             try
             {
                 // A missing tag makes the indexer return null, so this throws. The catch then
-                // turns it into an empty field instead of aborting the whole load.
-                node_value = li.InnerXml.ToString();
+                // turns it into an empty field instead of aborting the whole load. The node's
+                // text is read, so "&amp;" comes back as "&".
+                node_value = li.InnerText.ToString();
                 return node_value;
             }
             catch (Exception ex)

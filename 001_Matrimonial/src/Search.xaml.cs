@@ -76,8 +76,10 @@ namespace Matrimonial
                     caste.SelectedItem = CheckXMLNode(profile.GetElementsByTagName("Caste")[0]);
                     district.SelectedItem = "All District";
 
-                    int hgt = int.Parse(CheckXMLNode(profile.GetElementsByTagName("Height")[0]));
-                    int age = int.Parse(CheckXMLNode(profile.GetElementsByTagName("Age")[0]));
+                    // A missing or non-numeric height or age reads as 0, whose range lies outside
+                    // the pickers' items, so the user chooses it.
+                    int.TryParse(CheckXMLNode(profile.GetElementsByTagName("Height")[0]), out int hgt);
+                    int.TryParse(CheckXMLNode(profile.GetElementsByTagName("Age")[0]), out int age);
                     if (CheckXMLNode(profile.GetElementsByTagName("Gender")[0]) == "0")
                     {
                         // Gender "0" gets a range entirely below the profile: height 170 and age

@@ -44,7 +44,7 @@ namespace Matrimonial
                     profile_image_list.Add(new ProfileImageLists
                     {
                         ImageId = oPRespose.GetElementsByTagName("Id")[i].InnerXml.ToString(),
-                        ImageNumber = image_cnt+1
+                        ImageNumber = i+1
                     });
 
                 }
@@ -93,7 +93,7 @@ namespace Matrimonial
                     profile_image_list.Add(new ProfileImageLists
                     {
                         ImageId = ImageIdList[i].ToString(),
-                        ImageNumber = image_cnt + 1
+                        ImageNumber = i + 1
                     });
 
                 }

@@ -213,8 +213,8 @@ namespace Matrimonial
             {
                 // GetElementsByTagName(...)[0] gives null when the tag is absent. The exception
                 // that follows is caught below, so a missing field shows as an empty string
-                // instead of stopping the page.
-                return li.InnerXml.ToString();
+                // instead of stopping the page. The node's text is read, so "&amp;" shows as "&".
+                return li.InnerText.ToString();
             }
             catch (Exception)
             {
@@ -232,18 +232,26 @@ namespace Matrimonial
             else
             {
                 int dval = 0;
+                // An empty or non-numeric duration counts as 0, as the field starts.
+                int.TryParse(days.Text, out int call_after);
                 // Index 0 of the duration picker is "Days". The delay is always sent in hours, so
                 // a value of 3 with Days selected becomes 72, and 3 with Hours stays 3.
                 if (duration.SelectedIndex == 0)
-                    dval = int.Parse(days.Text) * 24;
+                    dval = call_after * 24;
                 else
-                    dval = int.Parse(days.Text);
+                    dval = call_after;
                 CallAPI objapi = new CallAPI();
                 // The index is sent as the status code and the item text as its label, so the
-                // server gets both the number and the wording staff saw.
-                objapi.SuggestionStatusUpdation(suggestion_id,processstatus.SelectedIndex.ToString(), processstatus.SelectedItem.ToString(),txtComments.Text,dval);
-                // The inputs are reset and the history is reloaded so the new entry appears at
-                // once.
+                // server gets both the number and the wording staff saw. A failed update keeps
+                // the inputs for another try.
+                if (objapi.SuggestionStatusUpdation(suggestion_id,processstatus.SelectedIndex.ToString(), processstatus.SelectedItem.ToString(),txtComments.Text,dval) == 0)
+                {
+                    lbl_message.Text = "Please check your internet connectivity or try after some time";
+                    return;
+                }
+                // The inputs and the message are reset and the history is reloaded so the new
+                // entry appears at once.
+                lbl_message.Text = "";
                 txtComments.Text = "";
                 days.Text = "0";
                 BindHistory();
