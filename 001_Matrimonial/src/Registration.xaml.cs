@@ -363,8 +363,6 @@ namespace Matrimonial
                 // so the service always gets dd/MM/yyyy.
                 string selected_dob = DOB.Date.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
 
-                selected_dob = selected_dob.Replace("-", "/");
-
                 CallAPI callAPIReg = new CallAPI();
 
                 System.Xml.XmlDocument xmldocuser = new System.Xml.XmlDocument();
