@@ -40,11 +40,9 @@ namespace Matrimonial
                 doc.LoadXml(data);
                 return doc;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                // Only the message text is taken, and the method still returns null, so the caller
-                // gets no detail about the failure.
-                string xyz = ex.Message;
+                // The method returns null, so the caller gets no detail about the failure.
                 return null;
             }
         }
@@ -66,9 +64,8 @@ namespace Matrimonial
                 doc.LoadXml(data);
                 return doc;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return null;
             }
         }
@@ -87,9 +84,8 @@ namespace Matrimonial
                 doc.LoadXml(data);
                 return doc;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return null;
             }
         }
@@ -113,9 +109,8 @@ namespace Matrimonial
                 doc.LoadXml(data);
                 return doc;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return null;
             }
         }
@@ -136,9 +131,8 @@ namespace Matrimonial
                 doc.LoadXml(data);
                 return doc;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return null;
             }
         }
@@ -162,9 +156,8 @@ namespace Matrimonial
                 doc.LoadXml(data);
                 return doc;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return null;
             }
         }
@@ -190,9 +183,8 @@ namespace Matrimonial
                 doc.LoadXml(data);
                 return doc;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return null;
             }
         }
@@ -232,9 +224,8 @@ namespace Matrimonial
                 doc.LoadXml(data);
                 return doc;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return null;
             }
         }
@@ -281,9 +272,8 @@ namespace Matrimonial
                 doc.LoadXml(data);
                 return doc;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return null;
             }
         }
@@ -308,9 +298,8 @@ namespace Matrimonial
                 doc.LoadXml(data);
                 return doc;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return null;
             }
         }
@@ -334,9 +323,8 @@ namespace Matrimonial
                 doc.LoadXml(data);
                 return doc;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return null;
             }
         }
@@ -374,9 +362,8 @@ namespace Matrimonial
                 doc.LoadXml(data);
                 return doc;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return null;
             }
         }
@@ -397,9 +384,8 @@ namespace Matrimonial
                 doc.LoadXml(data);
                 return doc;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return null;
             }
         }
@@ -424,9 +410,8 @@ namespace Matrimonial
                 client.DownloadString(url);
                 return 1;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return 0;
             }
         }
@@ -447,9 +432,8 @@ namespace Matrimonial
                 doc.LoadXml(data);
                 return doc;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return null;
             }
         }
@@ -470,9 +454,8 @@ namespace Matrimonial
                 client.DownloadString(url);
                 return 1;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return 0;
             }
         }
@@ -496,9 +479,8 @@ namespace Matrimonial
                 doc.LoadXml(data);
                 return doc;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return null;
             }
         }
@@ -518,9 +500,8 @@ namespace Matrimonial
                 client.DownloadString(url);
                 return 1;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return 0;
             }
         }
@@ -540,9 +521,8 @@ namespace Matrimonial
                 client.DownloadString(url);
                 return 1;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return 0;
             }
         }
@@ -564,9 +544,8 @@ namespace Matrimonial
                 client.DownloadString(url);
                 return 1;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return 0;
             }
         }
@@ -588,9 +567,8 @@ namespace Matrimonial
                 client.DownloadString(url);
                 return 1;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return 0;
             }
         }
@@ -606,9 +584,8 @@ namespace Matrimonial
                 client.DownloadString(url);
                 return 1;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return 0;
             }
         }
@@ -632,9 +609,8 @@ namespace Matrimonial
                 doc.LoadXml(data);
                 return doc;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return null;
             }
         }
@@ -675,9 +651,8 @@ namespace Matrimonial
                 doc.LoadXml(data);
                 return doc;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return null;
             }
         }
@@ -699,9 +674,8 @@ namespace Matrimonial
                 doc.LoadXml(data);
                 return doc;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return null;
             }
         }
@@ -723,9 +697,8 @@ namespace Matrimonial
                 doc.LoadXml(data);
                 return doc;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return null;
             }
         }
@@ -750,9 +723,8 @@ namespace Matrimonial
                 doc.LoadXml(data);
                 return doc;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return null;
             }
         }
@@ -774,9 +746,8 @@ namespace Matrimonial
                 doc.LoadXml(data);
                 return doc;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return null;
             }
         }
@@ -824,9 +795,8 @@ namespace Matrimonial
                 client.DownloadString(url);
                 return 1;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return 0;
             }
         }
@@ -845,9 +815,8 @@ namespace Matrimonial
                 doc.LoadXml(data);
                 return doc;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string xyz = ex.Message;
                 return null;
             }
         }
