@@ -234,7 +234,7 @@ namespace Matrimonial
         /// This is the second registration step and is sent to a different endpoint. The header
         /// "complextion" is spelled exactly as the server expects it.
         /// </summary>
-        public XmlDocument Registration1(string sel_profile_id, string complextion, string healthproblem, string qualification, string DesignationDetails, string MonthlyIncome,
+        public XmlDocument RegistrationDetailed(string sel_profile_id, string complextion, string healthproblem, string qualification, string DesignationDetails, string MonthlyIncome,
                                     string ShareoftheCandidate, string nativedistrict, string NowResidingPlace, string NameofFather, string OccupationFather,
                                     string NameofMother, string OccupationMother, string BrotherMarried, string BrotherUnmarried, string SisterMarried,
                                     string SisterUnmarried, string AboutMe, string Requirements, string user_id)

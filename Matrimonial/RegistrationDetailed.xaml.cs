@@ -26,9 +26,7 @@ namespace Matrimonial
             try
             {
                 CallAPI api = new CallAPI();
-                XmlDocument doc = new XmlDocument();
-
-                doc = api.ProfileDetails(sel_profile_id);
+                XmlDocument doc = api.ProfileDetails(sel_profile_id);
 
                 if (doc != null)
                 {
@@ -78,7 +76,7 @@ namespace Matrimonial
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }
@@ -87,12 +85,12 @@ namespace Matrimonial
         }
         private void Register_OnClicked(object sender, EventArgs e)
         {
-            string big_image = "0";
-            // Without a logged-in profile id, "0" is sent as the image value.
+            string user_id = "0";
+            // Without a logged-in profile id, "0" is sent as the user id.
             if (App.ProfileId != null)
-                big_image = App.ProfileId;
+                user_id = App.ProfileId;
 
-            string married_status = "No";
+            string health_problem = "No";
             // A stored level that is not one of the picker's items leaves it unselected.
             if (education.SelectedItem == null)
             {
@@ -102,18 +100,18 @@ namespace Matrimonial
             // The saved value is built as "<level> :-<detail>", for example "Graduate :-BSc
             // Physics". The loader above splits that value on " :-".
             string educationdetails = education.SelectedItem.ToString() + " :-" + education_details.Text;
-            // The "health problem" entry is sent in the married-status slot. It falls back to "No"
-            // only when the text is null, not when it is empty.
+            // The "health problem" entry falls back to "No" only when the text is null, not when it
+            // is empty.
             if (healthproblem.Text != null)
-                married_status = healthproblem.Text;
+                health_problem = healthproblem.Text;
 
             CallAPI api = new CallAPI();
-            XmlDocument xmldoc = api.Registration1(sel_profile_id, complextion.Text, married_status,
+            XmlDocument xmldoc = api.RegistrationDetailed(sel_profile_id, complextion.Text, health_problem,
                 educationdetails, DesignationDetails.Text, MonthlyIncome.Text, ShareoftheCandidate.Text,
                 Convert.ToString(nativedistrict.SelectedItem), NowResidingPlace.Text, NameofFather.Text,
                 OccupationFather.Text, NameofMother.Text, OccupationMother.Text, BrotherMarried.Text,
                 BrotherUnmarried.Text, SisterMarried.Text,SisterUnmarried.Text, AboutMe.Text, 
-                Requirements.Text, big_image);
+                Requirements.Text, user_id);
             if (xmldoc == null)
             {
                 lbl_message.Text = "Please check your internet connectivity or try after some time";
@@ -129,18 +127,16 @@ namespace Matrimonial
 
         }
 
-        public string CheckXMLNode(XmlNode li)
+        public string CheckXMLNode(XmlNode node)
         {
-            string node_value = "";
             try
             {
                 // A missing tag makes the indexer return null, so this throws. The catch then
                 // turns it into an empty field instead of aborting the whole load. The node's
                 // text is read, so "&amp;" comes back as "&".
-                node_value = li.InnerText.ToString();
-                return node_value;
+                return node.InnerText;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return "";
             }
