@@ -35,8 +35,8 @@ namespace Matrimonial
                     App.token = Plugin.PushNotification.CrossPushNotification.Current.Token;
                     if(App.token !="")
                     {
-                        CallAPI api2 = new CallAPI();
-                        api2.UpdateToken(App.ProfileId,App.token);
+                        CallAPI api = new CallAPI();
+                        api.UpdateToken(App.ProfileId,App.token);
                     }
                 }
             }
@@ -74,15 +74,14 @@ namespace Matrimonial
                 }
 
                 CallAPI api = new CallAPI();
-                XmlDocument optionsXmlDoc = new XmlDocument();
-                optionsXmlDoc = api.MenuItems();
+                XmlDocument optionsXmlDoc = api.MenuItems();
                 if(optionsXmlDoc!=null)
                 {
                     List<MenuItems> menulist = new List<MenuItems>();
                     int count = optionsXmlDoc.GetElementsByTagName("id").Count;
                     for (int i = 0; i < count; i++)
                     {
-                        if (optionsXmlDoc.GetElementsByTagName("id")[i].InnerXml.ToString().StartsWith("M"))
+                        if (optionsXmlDoc.GetElementsByTagName("id")[i].InnerXml.StartsWith("M"))
                         {
                             menulist.Add(new MenuItems()
                             {
@@ -110,14 +109,12 @@ namespace Matrimonial
                 }
                 else
                 {
-                    string message = "Please check your internet connectivity or try after some time";
-                    lbl_message.Text = message;
+                    lbl_message.Text = "Please check your internet connectivity or try after some time";
                 }
                 
             }
-            catch(Exception e)
+            catch(Exception)
             {
-                string err = e.Message;
             }
         }
 
@@ -127,11 +124,11 @@ namespace Matrimonial
             DisplayMenu();
         }
 
-        public string CheckXMLNode(XmlNode li)
+        public string CheckXMLNode(XmlNode node)
         {
             try
             {
-                return li.InnerXml.ToString();
+                return node.InnerXml;
             }
             catch (Exception)
             {
@@ -141,10 +138,7 @@ namespace Matrimonial
 
         public async void li_menu_ItemTapped(object sender, SelectedItemChangedEventArgs e)
         {
-            var myListView = (ListView)sender;
-            var myItem = myListView.SelectedItem;
-            var menu = (MenuItems)myItem;
-            string menu_id = menu.Id;
+            string menu_id = ((MenuItems)e.SelectedItem).Id;
             App.MenuId = menu_id;
 
             App.Search = null;
@@ -233,8 +227,7 @@ namespace Matrimonial
         public void ChangeProfileStatus(string sel_profile_id, int status)
         {
             CallAPI api = new CallAPI();
-            XmlDocument optionsXmlDoc = new XmlDocument();
-            optionsXmlDoc = api.ChangeProfileStatus(sel_profile_id, status);
+            XmlDocument optionsXmlDoc = api.ChangeProfileStatus(sel_profile_id, status);
             if (optionsXmlDoc != null)
             {
                 int count = optionsXmlDoc.GetElementsByTagName("status").Count;
