@@ -52,7 +52,7 @@ namespace Matrimonial
                 // nothing happens and no message is shown.
                 if (doc.GetElementsByTagName("Id").Count == 1)
                 {
-                    App.ProfileId = doc.GetElementsByTagName("Id")[0].InnerXml.ToString();
+                    App.ProfileId = doc.GetElementsByTagName("Id")[0].InnerXml;
                     App.Name = doc.GetElementsByTagName("Name")[0].InnerXml;
                     App.Caste = doc.GetElementsByTagName("Caste")[0].InnerXml;
                     App.Religion = doc.GetElementsByTagName("Religion")[0].InnerXml;
@@ -112,8 +112,7 @@ namespace Matrimonial
             }
             else
             {
-                string msg = "Please check your internet connectivity or try after some time";
-                lbl_message.Text = msg;
+                lbl_message.Text = "Please check your internet connectivity or try after some time";
             }
         }
         /// <summary>
