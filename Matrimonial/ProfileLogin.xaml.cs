@@ -14,13 +14,13 @@ namespace Matrimonial
         }
         private void Login_OnClicked(object sender, EventArgs e)
         {
-            CallAPI c = new CallAPI();
-            XmlDocument xmlDoc = c.ProfileIdLogin(profile_id.Text, password.Text);
+            CallAPI api = new CallAPI();
+            XmlDocument xmlDoc = api.ProfileIdLogin(profile_id.Text, password.Text);
             if (xmlDoc != null)
             {
                 if (xmlDoc.GetElementsByTagName("Id").Count == 1)
                 {
-                    App.ProfileId = xmlDoc.GetElementsByTagName("Id")[0].InnerXml.ToString();
+                    App.ProfileId = xmlDoc.GetElementsByTagName("Id")[0].InnerXml;
                     App.Name = xmlDoc.GetElementsByTagName("Name")[0].InnerXml;
                     App.Caste = xmlDoc.GetElementsByTagName("Caste")[0].InnerXml;
                     App.Religion = xmlDoc.GetElementsByTagName("Religion")[0].InnerXml;
@@ -28,7 +28,7 @@ namespace Matrimonial
                     App.UserStatus = xmlDoc.GetElementsByTagName("UserStatus")[0].InnerXml;
                     App.PaidStatus = xmlDoc.GetElementsByTagName("PaidStatus")[0].InnerXml;
                     App.SiteId = xmlDoc.GetElementsByTagName("SiteId")[0].InnerXml;
-                    xmlDoc = c.GetSiteDetails(App.SiteId);
+                    xmlDoc = api.GetSiteDetails(App.SiteId);
                     if (xmlDoc != null)
                     {
                         if (xmlDoc.GetElementsByTagName("id").Count == 1)
@@ -52,13 +52,11 @@ namespace Matrimonial
                 }
                 else
                 {
-                    string message = xmlDoc.GetElementsByTagName("failure")[0].InnerXml;
-                    lbl_message.Text = message;
+                    lbl_message.Text = xmlDoc.GetElementsByTagName("failure")[0].InnerXml;
                 }
             } else
             {
-                string message = "Please check your internet connectivity or try after some time";
-                lbl_message.Text = message;
+                lbl_message.Text = "Please check your internet connectivity or try after some time";
             }
         }
         private void ForgotPassword_OnClicked(object sender, EventArgs e)
