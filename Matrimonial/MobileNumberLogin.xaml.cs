@@ -31,31 +31,26 @@ namespace Matrimonial
                        // connectivity message, as does a null result.
                        if(result.GetElementsByTagName("message").Count==1)
                        {
-                           var message =
-                               result.GetElementsByTagName("message")[0]
-                                   .InnerXml;
                            // After success the resend button and header hide and the login button
                            // appears, so the same number cannot be resent from this page.
-                           lbl_message.Text = message; btn_reset.IsVisible = false;
+                           lbl_message.Text = result.GetElementsByTagName("message")[0].InnerXml;
+                           btn_reset.IsVisible = false;
                            lbl_Header.IsVisible = false;
                            btn_login.IsVisible = true;
                        }
                        else
                        {
-                           var message = "Please check your internet connectivity or try after some time";
-                           lbl_message.Text = message;
+                           lbl_message.Text = "Please check your internet connectivity or try after some time";
                        }
                     }
                     else
                     {
-                        var message = "Please check your internet connectivity or try after some time";
-                        lbl_message.Text = message;
+                        lbl_message.Text = "Please check your internet connectivity or try after some time";
                     }
                 }
                 else
                 {
-                    var message = "Please enter valid mobile number";
-                    lbl_message.Text = message;
+                    lbl_message.Text = "Please enter valid mobile number";
                 }
             }
         }
