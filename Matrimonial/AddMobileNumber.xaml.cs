@@ -53,13 +53,11 @@ namespace Matrimonial
             }
             else if (mobile_number.Text.Length >= 10 && mobile_number.Text.Length <= 16)
             {
-                CallAPI obj = new CallAPI();
-          
-                XmlDocument xml = new XmlDocument();
+                CallAPI api = new CallAPI();
 
                 // The confirmation below is shown and the entry cleared regardless of what
                 // Subscribe does.
-                obj.Subscribe(App.ProfileId, mobile_number.Text);
+                api.Subscribe(App.ProfileId, mobile_number.Text);
                 lbl_message.Text = "Saved successfully...";
                 mobile_number.Text = "";
                 return;
