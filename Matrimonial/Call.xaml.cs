@@ -34,7 +34,7 @@ namespace Matrimonial
             {
                 img_logo.Source = URL;
             }
-            catch (WebException ex)
+            catch (WebException)
             {
                 img_logo.Source = App.api_url + "/Logo/0.png";
             }
@@ -52,18 +52,17 @@ namespace Matrimonial
 
         public void ContactnumberHistory()
         {
-            CallAPI M = new CallAPI();
-            XmlDocument oMatrimonial = new XmlDocument();
-            oMatrimonial = M.GetNextCallDetails(App.ProfileId);
-            if (oMatrimonial != null)
+            CallAPI api = new CallAPI();
+            XmlDocument doc = api.GetNextCallDetails(App.ProfileId);
+            if (doc != null)
             {
-                for (int i = 0; i < oMatrimonial.GetElementsByTagName("mob").Count; i++)
+                for (int i = 0; i < doc.GetElementsByTagName("mob").Count; i++)
                 {
                     // Each pass reads record i, so every history line of the number is shown once.
-                    lbl_phone.Text = "Phone     : " + CheckXMLNode(oMatrimonial.GetElementsByTagName("mob")[i]);
-                    lbl_history.Text += CheckXMLNode(oMatrimonial.GetElementsByTagName("name")[i]) + " " + 
-                        CheckXMLNode(oMatrimonial.GetElementsByTagName("call_time")[i]).Replace("T"," ").Replace("+05:30", " ") + " : " + 
-                        CheckXMLNode(oMatrimonial.GetElementsByTagName("call_status")[i])+"\n";
+                    lbl_phone.Text = "Phone     : " + CheckXMLNode(doc.GetElementsByTagName("mob")[i]);
+                    lbl_history.Text += CheckXMLNode(doc.GetElementsByTagName("name")[i]) + " " + 
+                        CheckXMLNode(doc.GetElementsByTagName("call_time")[i]).Replace("T"," ").Replace("+05:30", " ") + " : " + 
+                        CheckXMLNode(doc.GetElementsByTagName("call_status")[i])+"\n";
                 }
                 // A number not called yet comes as one record with empty name, call_time and
                 // call_status, which writes "  : " and a line break.
@@ -72,14 +71,14 @@ namespace Matrimonial
             }
         }
 
-        public string CheckXMLNode(XmlNode li)
+        public string CheckXMLNode(XmlNode node)
         {
             try
             {
                 // A missing tag yields a null node, which throws here and becomes an empty string.
-                return li.InnerXml.ToString();
+                return node.InnerXml;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return "";
             }
@@ -105,11 +104,11 @@ namespace Matrimonial
             {
                 PhoneDialer.Open(number);
             }
-            catch (FeatureNotSupportedException ex)
+            catch (FeatureNotSupportedException)
             {
                 // Phone Dialer is not supported on this device.
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Other error has occurred.
             }
