@@ -45,9 +45,8 @@ namespace Matrimonial
 
         public void DisplayProfileDetails(string sel_profile_id)
         {
-            CallAPI context = new CallAPI();
-            XmlDocument response = new XmlDocument();
-            response = context.ProfileDetails(sel_profile_id);
+            CallAPI api = new CallAPI();
+            XmlDocument response = api.ProfileDetails(sel_profile_id);
             if (response != null)
             {
                 int cnt = response.GetElementsByTagName("Id").Count;
@@ -58,8 +57,7 @@ namespace Matrimonial
                 {
                     lbl_name.Text = CheckXMLNode(response.GetElementsByTagName("Name")[0]);
                     lbl_age.Text = " (" + CheckXMLNode(response.GetElementsByTagName("Age")[0]) + " Year)";
-                    string ist_profile_id = CheckXMLNode(response.GetElementsByTagName("Id")[0]);
-                    lbl_profile_id.Text = "Profile ID : " + ist_profile_id;
+                    lbl_profile_id.Text = "Profile ID : " + CheckXMLNode(response.GetElementsByTagName("Id")[0]);
                     lbl_feedback.Text = "Call Feedback from " + lbl_name.Text;
                     mob_number = CheckXMLNode(response.GetElementsByTagName("Phone")[0]);
                 }
@@ -67,8 +65,7 @@ namespace Matrimonial
 
             #region Image List
 
-            response = new XmlDocument();
-            response = context.ProfileImageList(sel_profile_id);
+            response = api.ProfileImageList(sel_profile_id);
 
             if (response != null)
             {
@@ -109,11 +106,11 @@ namespace Matrimonial
         /// Returns "" when the node is null, so missing tags read as empty text. The node's text
         /// is read, so "&amp;" comes back as "&".
         /// </summary>
-        public string CheckXMLNode(XmlNode li)
+        public string CheckXMLNode(XmlNode node)
         {
             try
             {
-                return li.InnerText.ToString();
+                return node.InnerText;
             }
             catch (Exception)
             {
@@ -125,9 +122,6 @@ namespace Matrimonial
         {
             try
             {
-                TappedEventArgs events = (TappedEventArgs)args;
-                // No photo flagged as the profile photo leaves the parameter unset.
-                String cmd = events.Parameter?.ToString();                
                 Navigation.PushModalAsync(new ShowPopupDemo(li_profile_image));
             }
             catch (Exception ex)
@@ -138,11 +132,9 @@ namespace Matrimonial
 
         void btn_submit_OnClicked(Object sender, EventArgs e)
         {
-            string feedback_value = ((object)feedback.SelectedItem).ToString();
-            CallAPI context = new CallAPI();
-
-            XmlDocument response = new XmlDocument();
-            context.FeedBack(App.ProfileId, profile_id, mob_number, feedback_value);
+            string feedback_value = feedback.SelectedItem.ToString();
+            CallAPI api = new CallAPI();
+            api.FeedBack(App.ProfileId, profile_id, mob_number, feedback_value);
 
             // The feedback call's response is not checked; navigation happens either way.
             if (profile_id != "0")
