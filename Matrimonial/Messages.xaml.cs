@@ -29,9 +29,8 @@ namespace Matrimonial
 
         public void DisplayProfileDetails(string sel_profile_id)
         {
-            CallAPI cAPi = new CallAPI();
-            XmlDocument doc = new XmlDocument();
-            doc = cAPi.ProfileDetails(sel_profile_id);
+            CallAPI api = new CallAPI();
+            XmlDocument doc = api.ProfileDetails(sel_profile_id);
             if (doc != null)
             {
                 int len = doc.GetElementsByTagName("Id").Count;
@@ -43,8 +42,7 @@ namespace Matrimonial
                     lbl_profile_id.Text = "Profile ID : " + CheckXMLNode(doc.GetElementsByTagName("Id")[0]);
                 }
             }
-            doc = new XmlDocument();
-            doc = cAPi.ProfileImageList(sel_profile_id);
+            doc = api.ProfileImageList(sel_profile_id);
             if (doc != null)
             {
                 int length = doc.GetElementsByTagName("Id").Count;
@@ -75,8 +73,6 @@ namespace Matrimonial
         {
             try
             {
-                TappedEventArgs e = (TappedEventArgs)args;
-                var str = e.Parameter?.ToString();
                 Navigation.PushModalAsync(new ShowPopupDemo(li_profile_image));
             }
             catch (Exception er) {
@@ -88,11 +84,11 @@ namespace Matrimonial
         /// Returns an empty string when the node is missing, for example when an index runs past
         /// the tags returned.
         /// </summary>
-        public string CheckXMLNode(XmlNode li)
+        public string CheckXMLNode(XmlNode node)
         {
             try
             {
-                return li.InnerXml.ToString();
+                return node.InnerXml;
             }
             catch (Exception)
             {
@@ -102,9 +98,8 @@ namespace Matrimonial
 
         public void DisplayMessages(string sel_profile_id)
         {
-            CallAPI cAPi = new CallAPI();
-            XmlDocument doc = new XmlDocument();
-            doc = cAPi.GetChatMessages(App.ProfileId, sel_profile_id);
+            CallAPI api = new CallAPI();
+            XmlDocument doc = api.GetChatMessages(App.ProfileId, sel_profile_id);
             if (doc != null)
             {
                 int len = doc.GetElementsByTagName("message").Count;
@@ -134,9 +129,8 @@ namespace Matrimonial
                 // Each message starts with a line break and a bold sender name so that, once
                 // stored and re-read, it renders as its own line.
                 string mess = "<br/><b>" + App.Name + ": </b>" + txt_message.Text;
-                CallAPI cAPi = new CallAPI();
-                XmlDocument doc = new XmlDocument();
-                cAPi.SaveChatMessage(App.ProfileId, sel_profile_id, mess);
+                CallAPI api = new CallAPI();
+                api.SaveChatMessage(App.ProfileId, sel_profile_id, mess);
                 txt_message.Text = "";
                 DisplayMessages(sel_profile_id);
             }
