@@ -40,9 +40,8 @@ namespace Matrimonial
 
         public void DisplayProfileDetails(string sel_profile_id)
         {
-            CallAPI obj = new CallAPI();
-            XmlDocument xmldoc = new XmlDocument();
-            xmldoc = obj.ProfileDetails(sel_profile_id);
+            CallAPI api = new CallAPI();
+            XmlDocument xmldoc = api.ProfileDetails(sel_profile_id);
             int AddressView = 0;
             if (xmldoc != null)
             {
@@ -52,8 +51,7 @@ namespace Matrimonial
                     profile_uuid = CheckXMLNode(xmldoc.GetElementsByTagName("uuid")[0]);
                     lbl_name.Text = CheckXMLNode(xmldoc.GetElementsByTagName("Name")[0]);
                     lbl_age.Text = " (" + CheckXMLNode(xmldoc.GetElementsByTagName("Age")[0]) + " Year)";
-                    string id = CheckXMLNode(xmldoc.GetElementsByTagName("Id")[0]);
-                    lbl_profile_id.Text = "Profile ID : " + id;
+                    lbl_profile_id.Text = "Profile ID : " + CheckXMLNode(xmldoc.GetElementsByTagName("Id")[0]);
                     string gender = "Male";
                     if (CheckXMLNode(xmldoc.GetElementsByTagName("Gender")[0]) == "1")
                         gender = "Female";
@@ -130,7 +128,7 @@ namespace Matrimonial
                             btnPaid.IsVisible = true;
                         else
                         {
-                            xmldoc = obj.PaymentDetails(sel_profile_id);
+                            xmldoc = api.PaymentDetails(sel_profile_id);
                             if (xmldoc != null)
                             {
                                 Count = xmldoc.GetElementsByTagName("Name").Count;
@@ -160,8 +158,7 @@ namespace Matrimonial
                     ProfileVisited(App.ProfileId, sel_profile_id);
                 }
             }
-            xmldoc = new XmlDocument();
-            xmldoc = obj.ProfileImageList(sel_profile_id);
+            xmldoc = api.ProfileImageList(sel_profile_id);
             if(xmldoc!=null)
             {
                 int Count = xmldoc.GetElementsByTagName("Id").Count;
@@ -190,8 +187,6 @@ namespace Matrimonial
         {
             try
             {
-                TappedEventArgs tappedEventArgs = (TappedEventArgs)args;
-                string name = tappedEventArgs.Parameter?.ToString();
                 Navigation.PushModalAsync(new ShowPopupDemo(li_profile_image));
             }
             catch (Exception ex)
@@ -200,13 +195,13 @@ namespace Matrimonial
             }
         }
 
-        public string CheckXMLNode(XmlNode li)
+        public string CheckXMLNode(XmlNode node)
         {
             try
             {
-                return li.InnerText.ToString();
+                return node.InnerText;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return "";
             }
@@ -219,9 +214,8 @@ namespace Matrimonial
         private void btnSuggestedTo_OnClicked(object sender, EventArgs e)
         {
             string sel_profile_id = lbl_profile_id.Text.Replace("Profile ID : ", "");
-            CallAPI obj = new CallAPI();
-            XmlDocument xmldoc = new XmlDocument();
-            obj.StaffSuggestedProfile( App.ProfileId ,App.SelectedProfileId, sel_profile_id);
+            CallAPI api = new CallAPI();
+            api.StaffSuggestedProfile( App.ProfileId ,App.SelectedProfileId, sel_profile_id);
             lbl_message.Text = "This profile is suggested to " + App.SelectedProfileId;
         }
         private void btnEdit_OnClicked(object sender, EventArgs e)
@@ -251,9 +245,8 @@ namespace Matrimonial
             btnCall.IsVisible = true;
             btnCall.Source = App.api_url + "/images/phone.png";
             btnWhatsAppChat.Source = App.api_url + "/images/whatsapp.png";
-            CallAPI obj = new CallAPI();
-            XmlDocument xmldoc = new XmlDocument();
-            obj.AddressViewed(App.ProfileId, sel_profile_id, "1");
+            CallAPI api = new CallAPI();
+            api.AddressViewed(App.ProfileId, sel_profile_id, "1");
         }
 
 
@@ -280,9 +273,8 @@ namespace Matrimonial
 
             if (App.UserStatus == "1" || App.UserStatus == "2")
             {
-                CallAPI obj = new CallAPI();
-                XmlDocument Profileinputdoc = new XmlDocument();
-                Profileinputdoc = obj.ProfileDetails(App.ProfileId);
+                CallAPI api = new CallAPI();
+                XmlDocument Profileinputdoc = api.ProfileDetails(App.ProfileId);
                 if (Profileinputdoc != null)
                 {
                     int Count = Profileinputdoc.GetElementsByTagName("Id").Count;
@@ -309,9 +301,8 @@ namespace Matrimonial
 
         public void ChangeProfileStatus(string sel_profile_id, int status)
         {
-            CallAPI obj = new CallAPI();
-            XmlDocument xmldoc = new XmlDocument();
-            xmldoc = obj.ChangeProfileStatus(sel_profile_id, status);
+            CallAPI api = new CallAPI();
+            XmlDocument xmldoc = api.ChangeProfileStatus(sel_profile_id, status);
             if (xmldoc != null)
             {
                 int Count = xmldoc.GetElementsByTagName("status").Count;
@@ -334,33 +325,29 @@ namespace Matrimonial
         }
         public void ProfileVisited(string profile_id, string visited_profile_id)
         {
-            CallAPI obj = new CallAPI();
-            XmlDocument xmldoc = new XmlDocument();
-            obj.ProfileVisited(profile_id, visited_profile_id);
+            CallAPI api = new CallAPI();
+            api.ProfileVisited(profile_id, visited_profile_id);
         }
 
         private async void btnPayments_OnClicked(object sender, EventArgs e)
         {
             App.MenuId = "M16";
-            Page page = new Payments();
-            await Navigation.PushModalAsync(page);
+            await Navigation.PushModalAsync(new Payments());
         }
       
         private void btnExpressInterest_OnClicked(object sender, EventArgs e)
         {
             string sel_profile_id = lbl_profile_id.Text.Replace("Profile ID : ", "");
-            CallAPI obj = new CallAPI();
-            XmlDocument xmldoc = new XmlDocument();
-            obj.ExpressInterest(App.ProfileId, sel_profile_id);
+            CallAPI api = new CallAPI();
+            api.ExpressInterest(App.ProfileId, sel_profile_id);
             btnExpressInterest.IsVisible = false;
             lbl_message.Text = "Your interest shared with this profile...";
         }
         private void btnPaid_OnClicked(object sender, EventArgs e)
         {
             string sel_profile_id = lbl_profile_id.Text.Replace("Profile ID : ", "");
-            CallAPI obj = new CallAPI();
-            XmlDocument xmldoc = new XmlDocument();
-            obj.Payment(App.ProfileId, sel_profile_id,"1000");
+            CallAPI api = new CallAPI();
+            api.Payment(App.ProfileId, sel_profile_id,"1000");
             btnExpressInterest.IsVisible = false;
             lbl_message.Text = "Payment details updated...";
             btnPaid.IsVisible = false;
@@ -422,8 +409,8 @@ namespace Matrimonial
                 mob_number = mob_number.Remove(10);
             if (mob_number.Length == 10)
             {
-                CallAPI obj = new CallAPI();
-                XmlDocument xmldoc = obj.ResendPassword(mob_number);
+                CallAPI api = new CallAPI();
+                XmlDocument xmldoc = api.ResendPassword(mob_number);
                 if (xmldoc != null)
                 {
                     if (xmldoc.GetElementsByTagName("message").Count == 1)
@@ -433,20 +420,17 @@ namespace Matrimonial
                     }
                     else
                     {
-                        string msg = "Please check your internet connectivity or try after some time";
-                        lbl_message.Text = msg;
+                        lbl_message.Text = "Please check your internet connectivity or try after some time";
                     }
                 }
                 else
                 {
-                    string msg = "Please check your internet connectivity or try after some time";
-                    lbl_message.Text = msg;
+                    lbl_message.Text = "Please check your internet connectivity or try after some time";
                 }
             }
             else
             {
-                string msg = "Please enter valid mobile number";
-                lbl_message.Text = msg;
+                lbl_message.Text = "Please enter valid mobile number";
             }
         }
        
@@ -458,8 +442,8 @@ namespace Matrimonial
         }
         private void GetHoroscope(string sel_profile_id)
         {
-            CallAPI obj = new CallAPI();
-            XmlDocument xmldoc = obj.GetHoroscope(sel_profile_id);
+            CallAPI api = new CallAPI();
+            XmlDocument xmldoc = api.GetHoroscope(sel_profile_id);
 
             if (xmldoc != null)
             {
@@ -475,34 +459,33 @@ namespace Matrimonial
         }
         private void GetProfilePic(string sel_profile_id)
         {
-            CallAPI obj = new CallAPI();
-            XmlDocument xmldoc = new XmlDocument();
-            xmldoc = obj.ProfileImageList(sel_profile_id);
+            CallAPI api = new CallAPI();
+            XmlDocument xmldoc = api.ProfileImageList(sel_profile_id);
             if(xmldoc!=null)
             {
                 int Count = xmldoc.GetElementsByTagName("Id").Count;
                 if(Count>0)
                 {
                     
-                    string url = xmldoc.GetElementsByTagName("Id")[0].InnerXml.ToString();
+                    string image_id = xmldoc.GetElementsByTagName("Id")[0].InnerXml;
                     img_profile1.IsVisible = true;
-                    img_profile1.Source = App.profile_pic_url + "/" + url + ".png";
+                    img_profile1.Source = App.profile_pic_url + "/" + image_id + ".png";
                   
                 }
                 if (Count >1)
                 {
                     
-                    string url = xmldoc.GetElementsByTagName("Id")[1].InnerXml.ToString();
+                    string image_id = xmldoc.GetElementsByTagName("Id")[1].InnerXml;
                     img_profile2.IsVisible = true;
-                    img_profile2.Source = App.profile_pic_url + "/" + url + ".png";
+                    img_profile2.Source = App.profile_pic_url + "/" + image_id + ".png";
                    
                 }
                 if (Count > 2)
                 {
                    
-                    string url = xmldoc.GetElementsByTagName("Id")[2].InnerXml.ToString();
+                    string image_id = xmldoc.GetElementsByTagName("Id")[2].InnerXml;
                     img_profile3.IsVisible = true;
-                    img_profile3.Source = App.profile_pic_url + "/" + url + ".png";
+                    img_profile3.Source = App.profile_pic_url + "/" + image_id + ".png";
                     
                 }
                 
