@@ -66,19 +66,18 @@ namespace Matrimonial
             if (App.MenuId.StartsWith("S"))
             {
                 CallAPI api = new CallAPI();
-                XmlDocument line = new XmlDocument();
                 // Menu ids for saved searches are "S" followed by the saved-search id. The
                 // trailing 1 fetches the search; Delete_OnClicked passes 0 with the same id.
-                line = api.GetSavedSearch(App.MenuId.Replace("S", ""),1);
+                XmlDocument saved_search = api.GetSavedSearch(App.MenuId.Replace("S", ""),1);
 
-                if (line != null)
+                if (saved_search != null)
                 {
-                    String DisplayName = CheckXMLNode(line.GetElementsByTagName("Name")[0]);
+                    String DisplayName = CheckXMLNode(saved_search.GetElementsByTagName("Name")[0]);
                     lbl_sitename.Text = "Search result for " + DisplayName;
-                    lbl_site_contact_info.Text ="Caste :"+ CheckXMLNode(line.GetElementsByTagName("caste")[0]);
-                    lbl_site_contact_info.Text = lbl_site_contact_info.Text+"  District :" + CheckXMLNode(line.GetElementsByTagName("district")[0]);
-                    lbl_site_contact_info.Text = lbl_site_contact_info.Text + "  Age :" + CheckXMLNode(line.GetElementsByTagName("age1")[0])+" to "+ CheckXMLNode(line.GetElementsByTagName("age2")[0]);
-                    lbl_site_contact_info.Text = lbl_site_contact_info.Text + "  Height :" + CheckXMLNode(line.GetElementsByTagName("height1")[0]) + "cm to " + CheckXMLNode(line.GetElementsByTagName("height2")[0])+"cm";
+                    lbl_site_contact_info.Text ="Caste :"+ CheckXMLNode(saved_search.GetElementsByTagName("caste")[0]);
+                    lbl_site_contact_info.Text = lbl_site_contact_info.Text+"  District :" + CheckXMLNode(saved_search.GetElementsByTagName("district")[0]);
+                    lbl_site_contact_info.Text = lbl_site_contact_info.Text + "  Age :" + CheckXMLNode(saved_search.GetElementsByTagName("age1")[0])+" to "+ CheckXMLNode(saved_search.GetElementsByTagName("age2")[0]);
+                    lbl_site_contact_info.Text = lbl_site_contact_info.Text + "  Height :" + CheckXMLNode(saved_search.GetElementsByTagName("height1")[0]) + "cm to " + CheckXMLNode(saved_search.GetElementsByTagName("height2")[0])+"cm";
                     btn_delete.IsVisible = true;
 
                     int p1 = DisplayName.IndexOf("(") + 1;
@@ -95,7 +94,7 @@ namespace Matrimonial
             else
                 LoadHeader();
             CallAPI api1 = new CallAPI();
-            XmlDocument doc = new XmlDocument();
+            XmlDocument doc;
             // "0" means a search built from App.Search, which the ten-argument constructor sets.
             // Other constructors leave App.Search as it was.
             if (App.MenuId == "0")
@@ -110,18 +109,15 @@ namespace Matrimonial
                 doc = api1.ProfileList();
             }
             DisplayProfiles(doc);
-            var tapGestureRecognizer = new TapGestureRecognizer();
-            tapGestureRecognizer.Tapped += (s, e) => {
-            };
         }
 
-        public string CheckXMLNode(XmlNode li)
+        public string CheckXMLNode(XmlNode node)
         {
             try
             {
                 // A tag missing from the XML gives a null node here. The resulting exception turns
                 // it into an empty string, so header fields never throw.
-                return li.InnerXml.ToString();
+                return node.InnerXml;
             }
             catch (Exception)
             {
@@ -143,28 +139,26 @@ namespace Matrimonial
                 profile_list = new List<ProfileLists>();
                 // Each profile is read by index across parallel tag lists. Every record must carry
                 // all the tags read below, or indexing past a shorter list fails.
-                int size = (Int32)doc.GetElementsByTagName("Id").Count;
+                int size = doc.GetElementsByTagName("Id").Count;
                 for (int i = 0; i < size; i++)
                 {
 
                     // The photo URL is built from ImageId, not Id. The tap on the image passes Id
                     // instead.
-                    profile_list.Add(new ProfileLists { Id = doc.GetElementsByTagName("Id")[i].InnerXml.ToString(), ImageId = doc.GetElementsByTagName("ImageId")[i].InnerXml.ToString(), ImageUrl = App.profile_pic_url + "/" + doc.GetElementsByTagName("ImageId")[i].InnerXml.ToString() + ".png", DisplayText = doc.GetElementsByTagName("Id")[i].InnerXml.ToString() + " " + doc.GetElementsByTagName("Name")[i].InnerXml.ToString() + " (" + doc.GetElementsByTagName("Age")[i].InnerXml.ToString() + " year),  " + doc.GetElementsByTagName("MaritalStatus")[i].InnerXml.ToString() + ", " + doc.GetElementsByTagName("Height")[i].InnerXml.ToString() + "cm," + doc.GetElementsByTagName("Religion")[i].InnerXml.ToString() + ", " + doc.GetElementsByTagName("Caste")[i].InnerXml.ToString() + ",  " + doc.GetElementsByTagName("Location")[i].InnerXml.ToString() + ", " + doc.GetElementsByTagName("Education")[i].InnerXml.ToString() });
+                    profile_list.Add(new ProfileLists { Id = doc.GetElementsByTagName("Id")[i].InnerXml, ImageId = doc.GetElementsByTagName("ImageId")[i].InnerXml, ImageUrl = App.profile_pic_url + "/" + doc.GetElementsByTagName("ImageId")[i].InnerXml + ".png", DisplayText = doc.GetElementsByTagName("Id")[i].InnerXml + " " + doc.GetElementsByTagName("Name")[i].InnerXml + " (" + doc.GetElementsByTagName("Age")[i].InnerXml + " year),  " + doc.GetElementsByTagName("MaritalStatus")[i].InnerXml + ", " + doc.GetElementsByTagName("Height")[i].InnerXml + "cm," + doc.GetElementsByTagName("Religion")[i].InnerXml + ", " + doc.GetElementsByTagName("Caste")[i].InnerXml + ",  " + doc.GetElementsByTagName("Location")[i].InnerXml + ", " + doc.GetElementsByTagName("Education")[i].InnerXml });
                 }
                 // Binding is set after the list is filled, so the ListView reads the complete
                 // profile_list.
                 BindingContext = this;
                 if (size == 0)
                 {
-                    string str = "No profiles found. Please try after sometime...";
-                    lbl_message.Text = str;
+                    lbl_message.Text = "No profiles found. Please try after sometime...";
                 }
 
             }
             else
             {
-                string str = "No data found. Please try after some time....";
-                lbl_message.Text =str;
+                lbl_message.Text = "No data found. Please try after some time....";
             }
         }
 
@@ -202,10 +196,8 @@ namespace Matrimonial
 
         public async void li_profile_ItemTapped(object sender, SelectedItemChangedEventArgs e)
         {
-            var myListView = (ListView)sender;
-            object myItem = myListView.SelectedItem;
             // SelectedItem can be null when the selection is cleared, and li.Id then throws.
-            ProfileLists li = (ProfileLists)myItem;
+            ProfileLists li = (ProfileLists)e.SelectedItem;
             // "M8" is the messages menu, so choosing a profile opens its messages instead of its
             // details.
             if (App.MenuId == "M8")
@@ -234,11 +226,10 @@ namespace Matrimonial
             try
             {
 
-                var tapped = (TappedEventArgs)args;
                 // The parameter is the profile Id bound through CommandParameter in the item
                 // template.
-                string str = tapped.Parameter.ToString();
-                 Navigation.PushModalAsync(new ShowPopupDemo(str));
+                string sel_profile_id = ((TappedEventArgs)args).Parameter.ToString();
+                 Navigation.PushModalAsync(new ShowPopupDemo(sel_profile_id));
 
 
             }
@@ -253,10 +244,9 @@ namespace Matrimonial
         private void Delete_OnClicked(object sender, EventArgs e)
         {
             CallAPI api = new CallAPI();
-            XmlDocument line = new XmlDocument();
             // This runs only while a saved search is shown, because the button is made visible
             // only on the "S" branch. MenuId still holds that "S" id here.
-            line = api.GetSavedSearch(App.MenuId.Replace("S", ""),0);
+            api.GetSavedSearch(App.MenuId.Replace("S", ""),0);
             Navigation.PushModalAsync(new Home());
         }
     }
