@@ -27,7 +27,7 @@ namespace Matrimonial
             lbl_sitename.Text = App.SiteName;
             lbl_site_contact_info.Text = App.OfficeAddress;
             LoadLogo();
-            if (Int32.Parse(App.UserStatus.ToString()) <= 0) btn_Suggested_Profiles.IsVisible = (false);
+            if (Int32.Parse(App.UserStatus) <= 0) btn_Suggested_Profiles.IsVisible = false;
           
         }
         /// <summary>
@@ -90,17 +90,17 @@ namespace Matrimonial
             string field = searchfield.Items[searchfield.SelectedIndex];
             if (field == "Phone Number" && search_text.Text.Length < 10)
             {
-                lbl_message.Text = ("Please enter valid Phone number and try again...");
+                lbl_message.Text = "Please enter valid Phone number and try again...";
                 return;
             }
             else if(field == "Name" && search_text.Text.Length < 3)
             {
-                lbl_message.Text = ("Please enter valid Name and try again...");
+                lbl_message.Text = "Please enter valid Name and try again...";
                 return;
             }
             else if (field == "Profile Id" && search_text.Text.Length < 4)
             {
-                lbl_message.Text = ("Please enter valid Profile Id and try again...");
+                lbl_message.Text = "Please enter valid Profile Id and try again...";
                 return;
             }
             // Maps display labels to the field names the list page expects; "Name" passes through
@@ -118,23 +118,22 @@ namespace Matrimonial
             string field = searchfield.Items[searchfield.SelectedIndex];
             if (field == "Phone Number" && search_text.Text.Length < 10)
             {
-                lbl_message.Text = ("Please enter valid Phone number and try again...");
+                lbl_message.Text = "Please enter valid Phone number and try again...";
                 return;
             }
             else if (field == "Name" && search_text.Text.Length < 3)
             {
-                lbl_message.Text = ("Please enter valid Name and try again...");
+                lbl_message.Text = "Please enter valid Name and try again...";
                 return;
             }
             else if (field == "Profile Id" && search_text.Text.Length < 4)
             {
-                lbl_message.Text = ("Please enter valid Profile Id and try again...");
+                lbl_message.Text = "Please enter valid Profile Id and try again...";
                 return;
             }
             if (field == "Profile Id") field = "Id"; else if (field == "Phone Number") field = "Phone";
             CallAPI callapi = new CallAPI();
-            XmlDocument xdoc = new XmlDocument();
-            xdoc = callapi.ProfileListProfileSearch(field, search_text.Text);
+            XmlDocument xdoc = callapi.ProfileListProfileSearch(field, search_text.Text);
             if (xdoc != null)
             {
                 profile_list = new List<ProfileLists>();
@@ -142,17 +141,17 @@ namespace Matrimonial
                 int Count = xdoc.GetElementsByTagName("Id").Count;
                 if (Count == 1)
                 {
-                    string Profileid = xdoc.GetElementsByTagName("Id")[0].InnerXml.ToString();
+                    string Profileid = xdoc.GetElementsByTagName("Id")[0].InnerXml;
                     Navigation.PushModalAsync(new SuggestedProfiles(Profileid));
                 }
                 else if (Count == 0)
                 {
-                    lbl_message.Text = ("No active profiles found in this search condition");
+                    lbl_message.Text = "No active profiles found in this search condition";
                     return;
                 }
                 else if (Count > 1)
                 {
-                    lbl_message.Text = ("Multiple profiles found in this search condition");
+                    lbl_message.Text = "Multiple profiles found in this search condition";
                     return;
                 }
             }
