@@ -25,8 +25,7 @@ namespace Matrimonial
             lbl_site_contact_info.Text = App.OfficeAddress;
             LoadLogo();
             CallAPI objCallApi = new CallAPI();
-            XmlDocument Xmldoc = new XmlDocument();
-            Xmldoc = objCallApi.ProfileDetails(App.ProfileId);
+            XmlDocument Xmldoc = objCallApi.ProfileDetails(App.ProfileId);
             String strCode = "";
             if (Xmldoc != null)
             {
@@ -53,11 +52,11 @@ namespace Matrimonial
         /// Returns "" instead of throwing when the node is null, as the indexer yields for an
         /// absent tag.
         /// </summary>
-        public string CheckXMLNode(XmlNode li)
+        public string CheckXMLNode(XmlNode node)
         {
             try
             {
-                return li.InnerXml.ToString();
+                return node.InnerXml;
             }
             catch (Exception)
             {
@@ -84,7 +83,7 @@ namespace Matrimonial
         {
             // The shared code is "RC" followed by the profile id, so profile 42 shares "RC42".
             String strMsg = "Welcome to "+App.SiteName+". If you or your family members searching for life partners. Please install the app from below url and register your profile. Use reference code : RC" + App.ProfileId + " to get 3 points(3 profiles address view permission)";
-            IShare share = Plugin.Share.CrossShare.Current;
+            IShare share = CrossShare.Current;
             ShareMessage msg = new ShareMessage();
             msg.Text = strMsg;
             msg.Title = App.SiteName;
