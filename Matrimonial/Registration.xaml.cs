@@ -67,9 +67,7 @@ namespace Matrimonial
             {
                 CallAPI callAPI = new CallAPI();
 
-                XmlDocument xmldoc = new XmlDocument();
-
-                xmldoc = callAPI.ProfileDetails(sel_profile_id);
+                XmlDocument xmldoc = callAPI.ProfileDetails(sel_profile_id);
 
                 if (xmldoc != null)
                 {
@@ -111,20 +109,18 @@ namespace Matrimonial
 
                         try
                         {
-                            DateTime dt1 = DateTime.Parse(CheckXMLNode(xmldoc.GetElementsByTagName("DOB")[0]));
-                            DOB.Date = dt1;
+                            DOB.Date = DateTime.Parse(CheckXMLNode(xmldoc.GetElementsByTagName("DOB")[0]));
                         }
                         catch
                         {
                             string curr_dob = CheckXMLNode(xmldoc.GetElementsByTagName("DOB")[0]);
                             string[] fields = curr_dob.Split('.');
-                            DateTime dt1 = new DateTime(int.Parse(fields[2]), int.Parse(fields[1]), int.Parse(fields[0]));
-                            DOB.Date = dt1;
+                            DOB.Date = new DateTime(int.Parse(fields[2]), int.Parse(fields[1]), int.Parse(fields[0]));
                         }
                     }
                 }
             }
-            catch (Exception exp)
+            catch (Exception)
             { }
         }
 
@@ -132,13 +128,13 @@ namespace Matrimonial
         /// Any null or failing node reads as an empty string, so a missing tag in the reply leaves
         /// the field empty and does not throw. The node's text is read, so "&amp;" comes back as "&".
         /// </summary>
-        public string CheckXMLNode(XmlNode li)
+        public string CheckXMLNode(XmlNode node)
         {
             try
             {
-                return li.InnerText.ToString();
+                return node.InnerText;
             }
-            catch (Exception exp)
+            catch (Exception)
             {
                 return "";
             }
@@ -146,18 +142,14 @@ namespace Matrimonial
 
         public void ReligionOnSelectedIndexChanged(object sender, EventArgs e)
         {
-            string relType = religion.Items[religion.SelectedIndex];
-
-            DisplayCaste(relType);
+            DisplayCaste(religion.Items[religion.SelectedIndex]);
         }
 
         public void DisplayCaste(string religion)
         {
             CallAPI callAPI = new CallAPI();
 
-            XmlDocument xmldoc = new XmlDocument();
-
-            xmldoc = callAPI.Caste(religion);
+            XmlDocument xmldoc = callAPI.Caste(religion);
 
             if (xmldoc != null)
             {
@@ -170,7 +162,7 @@ namespace Matrimonial
                 caste.Items.Clear();
                 for (int i = 0; i < noOfRecords; i++)
                 {
-                    caste.Items.Add(xmldoc.GetElementsByTagName("caste")[i].InnerXml.ToString());
+                    caste.Items.Add(xmldoc.GetElementsByTagName("caste")[i].InnerXml);
                 }
 
                 this.BindingContext = this;
@@ -178,8 +170,7 @@ namespace Matrimonial
             else
             {
                 // When no reply comes, the old caste list is kept as it was.
-                string msg = "Please check your internet connectivity or try after some time";
-                lbl_message.Text = msg;
+                lbl_message.Text = "Please check your internet connectivity or try after some time";
             }
         }
 
@@ -204,11 +195,10 @@ namespace Matrimonial
             {
 
                 CallAPI callAPIMobile = new CallAPI();
-                System.Xml.XmlDocument xmldocmobile = new System.Xml.XmlDocument();
 
                 // sel_profile_id is passed along with the number, so when an existing profile is
                 // being edited its own phone number can be told apart from another profile's.
-                xmldocmobile = callAPIMobile.CheckProfileExistsorNot(sel_profile_id, mobile_number.Text);
+                XmlDocument xmldocmobile = callAPIMobile.CheckProfileExistsorNot(sel_profile_id, mobile_number.Text);
 
                 if (xmldocmobile != null)
                 {
@@ -218,7 +208,7 @@ namespace Matrimonial
                     // exists, or to ProfileLogin if not, and the remaining checks are skipped.
                     if (record_count != 0)
                     {
-                        string profile_id = xmldocmobile.GetElementsByTagName("Id")[0].InnerXml.ToString();
+                        string profile_id = xmldocmobile.GetElementsByTagName("Id")[0].InnerXml;
                         string profile_name = xmldocmobile.GetElementsByTagName("Name")[0].InnerXml;
 
                         Message = "This mobile number is already exists with profile " + profile_name + "(" + profile_id + ")";
@@ -296,11 +286,10 @@ namespace Matrimonial
                 address.Focus();
             }
 
-            //******* Validate Dpb ******* //
-            string dob = DOB.Date.ToShortDateString();
+            //******* Validate DOB ******* //
             // The picker starts at exactly 18 years ago, so a date still equal to that day counts
             // as not chosen. A user who really turns 18 today is rejected by this check.
-            if (dob == DateTime.Now.AddYears(-18).ToShortDateString())
+            if (DOB.Date.ToShortDateString() == DateTime.Now.AddYears(-18).ToShortDateString())
             {
                 Message = "**Please select valied date of birth\n" + Message;
                 DOB.Focus();
@@ -345,10 +334,10 @@ namespace Matrimonial
 
                 if (!password.IsVisible)
                 {
-                    using (RandomNumberGenerator ran = RandomNumberGenerator.Create())
+                    using (RandomNumberGenerator rng = RandomNumberGenerator.Create())
                     {
                         byte[] bytes = new byte[4];
-                        ran.GetBytes(bytes);
+                        rng.GetBytes(bytes);
                         // The range is 1000 to 9998: the random value modulo 8999 gives 0..8998
                         // and 1000 is added, so the code always has four digits. This runs only
                         // when the password box is hidden, and the password reaches the user by
@@ -365,15 +354,13 @@ namespace Matrimonial
 
                 CallAPI callAPIReg = new CallAPI();
 
-                System.Xml.XmlDocument xmldocuser = new System.Xml.XmlDocument();
-
-                xmldocuser = callAPIReg.Registration(sel_profile_id, name.Text, gender.SelectedItem.ToString(), selected_dob, mobile_number.Text, email.Text, address.Text, district.SelectedItem.ToString(), state.SelectedItem.ToString(), height.Text, religion.SelectedItem.ToString(), caste.SelectedItem.ToString(), maritalstatus.SelectedItem.ToString(), curr_password, profile_id);
+                XmlDocument xmldocuser = callAPIReg.Registration(sel_profile_id, name.Text, gender.SelectedItem.ToString(), selected_dob, mobile_number.Text, email.Text, address.Text, district.SelectedItem.ToString(), state.SelectedItem.ToString(), height.Text, religion.SelectedItem.ToString(), caste.SelectedItem.ToString(), maritalstatus.SelectedItem.ToString(), curr_password, profile_id);
 
                 if (xmldocuser != null)
                 {
                     if (xmldocuser.GetElementsByTagName("Id").Count == 1)
                     {
-                        sel_profile_id = xmldocuser.GetElementsByTagName("Id")[0].InnerXml.ToString();
+                        sel_profile_id = xmldocuser.GetElementsByTagName("Id")[0].InnerXml;
 
 
                         if (Application.Current.Properties != null)
@@ -389,7 +376,7 @@ namespace Matrimonial
                                 // either way.
                                 if (noOfRecords == 1 && (App.UserStatus == "0" || App.UserStatus == "-1"))
                                 {
-                                    App.ProfileId = xmldocuser.GetElementsByTagName("Id")[0].InnerXml.ToString();
+                                    App.ProfileId = xmldocuser.GetElementsByTagName("Id")[0].InnerXml;
                                     App.Name = xmldocuser.GetElementsByTagName("Name")[0].InnerXml;
                                     App.Caste = xmldocuser.GetElementsByTagName("Caste")[0].InnerXml;
                                     App.Religion = xmldocuser.GetElementsByTagName("Religion")[0].InnerXml;
