@@ -49,9 +49,8 @@ namespace Matrimonial
         }
         public void GetProfileDetails(string sel_profile_id)
         {
-            CallAPI obj = new CallAPI();
-            XmlDocument profile = new XmlDocument();
-            profile = obj.ProfileDetails(sel_profile_id);
+            CallAPI api = new CallAPI();
+            XmlDocument profile = api.ProfileDetails(sel_profile_id);
             if (profile != null)
             {
                 int count = profile.GetElementsByTagName("Id").Count;
@@ -118,22 +117,21 @@ namespace Matrimonial
         /// Returns the node's inner XML, or "" when reading it throws, as for a missing tag whose
         /// indexer gives null.
         /// </summary>
-        public string CheckXMLNode(XmlNode li)
+        public string CheckXMLNode(XmlNode node)
         {
             try
             {
-                return li.InnerXml.ToString();
+                return node.InnerXml;
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 return "";
             }
         }
         public void DisplayCaste(string religion)
         {
-            CallAPI obj = new CallAPI();
-            XmlDocument religioncaste = new XmlDocument();
-            religioncaste = obj.Caste(religion);
+            CallAPI api = new CallAPI();
+            XmlDocument religioncaste = api.Caste(religion);
             if (religioncaste != null)
             {
                 // One caste entry is added per "id" element, read by index from the "caste"
@@ -142,15 +140,14 @@ namespace Matrimonial
                 caste.Items.Clear();
                 for (int inc = 0; inc < count; inc++)
                 {
-                    caste.Items.Add(religioncaste.GetElementsByTagName("caste")[inc].InnerXml.ToString());
+                    caste.Items.Add(religioncaste.GetElementsByTagName("caste")[inc].InnerXml);
                 }
                 BindingContext = this;
             }
             else
             {
                 // A null caste reply leaves the caste list unchanged and shows this message.
-                string str = "Please check your internet connectivity or try after some time";
-                this.lbl_message.Text = str;
+                this.lbl_message.Text = "Please check your internet connectivity or try after some time";
             }
         }
 
@@ -175,15 +172,10 @@ namespace Matrimonial
         /// </summary>
         public void SearchData(int save_status)
         {
-            string maritalstatus1 = maritalstatus.SelectedItem.ToString();
-            string caste1 = caste.SelectedItem.ToString();
-            string age11 = Age1.SelectedItem.ToString();
-            string age21 = Age2.SelectedItem.ToString();
-            string height11 = Height1.SelectedItem.ToString();
-            string height21 = Height2.SelectedItem.ToString();
-            string district1 = district.SelectedItem.ToString();
             App.MenuId = "0";
-            Navigation.PushModalAsync(new ProfileList(sel_profile, gender, maritalstatus1, caste1, age11, age21, height11, height21, district1, save_status));
+            Navigation.PushModalAsync(new ProfileList(sel_profile, gender, maritalstatus.SelectedItem.ToString(), caste.SelectedItem.ToString(),
+                Age1.SelectedItem.ToString(), Age2.SelectedItem.ToString(), Height1.SelectedItem.ToString(), Height2.SelectedItem.ToString(),
+                district.SelectedItem.ToString(), save_status));
         }
     }
 }
