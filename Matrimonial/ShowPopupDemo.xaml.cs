@@ -28,22 +28,20 @@ namespace Matrimonial
         {
             InitializeComponent();
 
-            CallAPI objapi = new CallAPI();
-            XmlDocument oPRespose = new XmlDocument();
-            oPRespose = objapi.ProfileImageList(sel_profile_id);
+            CallAPI api = new CallAPI();
+            XmlDocument doc = api.ProfileImageList(sel_profile_id);
 
             // A null response leaves the page with no image, counter or binding context set.
-            if (oPRespose != null)
+            if (doc != null)
             {
                 profile_image_list = new List<ProfileImageLists>();
                 // Each "Id" element in the server response counts as one photo, in document order.
-                int image_cnt = oPRespose.GetElementsByTagName("Id").Count;
-                image_count = image_cnt;
-                for (int i = 0; i < image_cnt; i++)
+                image_count = doc.GetElementsByTagName("Id").Count;
+                for (int i = 0; i < image_count; i++)
                 {
                     profile_image_list.Add(new ProfileImageLists
                     {
-                        ImageId = oPRespose.GetElementsByTagName("Id")[i].InnerXml.ToString(),
+                        ImageId = doc.GetElementsByTagName("Id")[i].InnerXml,
                         ImageNumber = i+1
                     });
 
@@ -51,14 +49,14 @@ namespace Matrimonial
 
                 if (image_count > 0)
                 {
-                    lbl_cnt.Text = "1/"+((int)image_cnt).ToString();
+                    lbl_cnt.Text = "1/"+image_count.ToString();
                     img_profile_pic.Source = App.profile_pic_url + "/" + profile_image_list[image_position].ImageId + ".png";
                 }
                 else
                 {
                     // With no photos, image id "0" is requested in their place, and the counter
                     // stays blank.
-                    img_profile_pic.Source = App.profile_pic_url + "/" + "0" + ".png";
+                    img_profile_pic.Source = App.profile_pic_url + "/0.png";
                 }
 
                 // Arrows stay hidden, as the XAML sets them, unless there are at least two photos
@@ -81,14 +79,13 @@ namespace Matrimonial
         {
             InitializeComponent();
 
-            int image_cnt = ImageIdList.Count;
-            image_count = image_cnt;
+            image_count = ImageIdList.Count;
 
-            if (image_cnt > 0)
+            if (image_count > 0)
             {
                 profile_image_list = new List<ProfileImageLists>();
 
-                for (int i = 0; i < image_cnt; i++)
+                for (int i = 0; i < image_count; i++)
                 {
                     profile_image_list.Add(new ProfileImageLists
                     {
@@ -101,12 +98,12 @@ namespace Matrimonial
 
             if (image_count > 0)
             {
-                lbl_cnt.Text = "1/"+ image_cnt.ToString();
+                lbl_cnt.Text = "1/"+ image_count.ToString();
                 img_profile_pic.Source = App.profile_pic_url + "/" + profile_image_list[image_position].ImageId + ".png";
             }
             else
             {
-                img_profile_pic.Source = App.profile_pic_url + "/" + "0" + ".png";
+                img_profile_pic.Source = App.profile_pic_url + "/0.png";
             }
 
             if (image_count > 1)
