@@ -18,9 +18,8 @@ namespace Matrimonial
         {
             InitializeComponent();
             LoadHeader();
-            CallAPI c1 = new CallAPI();
-            XmlDocument doc = new XmlDocument();
-            doc = c1.GetSuggestedProfileList("");
+            CallAPI api = new CallAPI();
+            XmlDocument doc = api.GetSuggestedProfileList("");
             DisplaySuggestedProfiles(doc);
         }
                
@@ -28,9 +27,8 @@ namespace Matrimonial
         {
             InitializeComponent();            
             LoadHeader();
-            CallAPI c1 = new CallAPI();
-            XmlDocument doc = new XmlDocument();
-            doc = c1.GetSuggestedProfileList(ProfileId);
+            CallAPI api = new CallAPI();
+            XmlDocument doc = api.GetSuggestedProfileList(ProfileId);
             DisplaySuggestedProfiles(doc);
         }
 
@@ -63,7 +61,7 @@ namespace Matrimonial
             catch (WebException)
             {
                 // Any failed check falls back to the shared default logo path.
-                img_logo.Source = (App.api_url + "/Logo/0.png");
+                img_logo.Source = App.api_url + "/Logo/0.png";
                 /* A WebException will be thrown if the status of the response is not `200 OK` */
             }
             finally
@@ -78,8 +76,7 @@ namespace Matrimonial
             // Strips only the "+05:30" offset and the "T" separator, so
             // "2020-01-02T10:15:00+05:30" becomes "2020-01-02 10:15:00"; other offsets stay in the
             // text.
-            dt = dt.Replace("+05:30", "").Replace("T", " ");
-            return dt;
+            return dt.Replace("+05:30", "").Replace("T", " ");
         }
 
         /// <summary>
@@ -100,23 +97,23 @@ namespace Matrimonial
                     string FromAggrement = "No Aggrement";
                     // Only the exact text "1" counts as signed or paid; any other value, including
                     // empty, falls back to the negative label.
-                    if (doc.GetElementsByTagName("AggrementFrom")[i].InnerXml.ToString() == "1") FromAggrement = "Aggrement Signed";
+                    if (doc.GetElementsByTagName("AggrementFrom")[i].InnerXml == "1") FromAggrement = "Aggrement Signed";
                     string FromPaid = "Not Paid";
-                    if (doc.GetElementsByTagName("PaidFrom")[i].InnerXml.ToString() == "1") FromPaid = "Paid";
+                    if (doc.GetElementsByTagName("PaidFrom")[i].InnerXml == "1") FromPaid = "Paid";
 
                     string ToAggrement = "No Aggrement";
-                    if (doc.GetElementsByTagName("AggrementTo")[i].InnerXml.ToString() == "1") ToAggrement = "Aggrement Signed";
+                    if (doc.GetElementsByTagName("AggrementTo")[i].InnerXml == "1") ToAggrement = "Aggrement Signed";
                     string ToPaid = "Not Paid";
-                    if (doc.GetElementsByTagName("PaidTo")[i].InnerXml.ToString() == "1") ToPaid = "Paid";
+                    if (doc.GetElementsByTagName("PaidTo")[i].InnerXml == "1") ToPaid = "Paid";
 
                     profile_list.Add(new ProfileLists()
                     {
-                        Id = doc.GetElementsByTagName("id")[i].InnerXml.ToString(),
-                        DisplayText = "  " + doc.GetElementsByTagName("NameFrom")[i].InnerXml.ToString() + " (" + doc.GetElementsByTagName("ProfileIdFrom")[i].InnerXml.ToString() + ") " + FromPaid + "     " + FromAggrement + Environment.NewLine +
-                                      "  " + doc.GetElementsByTagName("NameTo")[i].InnerXml.ToString() + " (" + doc.GetElementsByTagName("ProfileIdTo")[i].InnerXml.ToString() + ") " + ToPaid + "     " + ToAggrement + Environment.NewLine +
-                                      "  Status:" + doc.GetElementsByTagName("Reason")[i].InnerXml.ToString() + Environment.NewLine +
-                                      "  Created: " + FormatDate(doc.GetElementsByTagName("createdAt")[i].InnerXml.ToString()) + Environment.NewLine +
-                                      "  Last updated: " + FormatDate(doc.GetElementsByTagName("updatedAt")[i].InnerXml.ToString()) + Environment.NewLine
+                        Id = doc.GetElementsByTagName("id")[i].InnerXml,
+                        DisplayText = "  " + doc.GetElementsByTagName("NameFrom")[i].InnerXml + " (" + doc.GetElementsByTagName("ProfileIdFrom")[i].InnerXml + ") " + FromPaid + "     " + FromAggrement + Environment.NewLine +
+                                      "  " + doc.GetElementsByTagName("NameTo")[i].InnerXml + " (" + doc.GetElementsByTagName("ProfileIdTo")[i].InnerXml + ") " + ToPaid + "     " + ToAggrement + Environment.NewLine +
+                                      "  Status:" + doc.GetElementsByTagName("Reason")[i].InnerXml + Environment.NewLine +
+                                      "  Created: " + FormatDate(doc.GetElementsByTagName("createdAt")[i].InnerXml) + Environment.NewLine +
+                                      "  Last updated: " + FormatDate(doc.GetElementsByTagName("updatedAt")[i].InnerXml) + Environment.NewLine
                     });
                 }
                 // Binding is set only after the list is filled, because profile_list raises no
@@ -125,29 +122,20 @@ namespace Matrimonial
 
                 if (totalRec == 0)
                 {
-                    String str = "No profiles found. Please try after sometime...";
-                    lbl_message.Text = str;
+                    lbl_message.Text = "No profiles found. Please try after sometime...";
                 }
             }
             else
             {
-                String str = "No data found. Please try after some time....";
-                lbl_message.Text = str;
+                lbl_message.Text = "No data found. Please try after some time....";
             }
         }
 
         public async void li_profile_ItemTapped(object sender, Xamarin.Forms.SelectedItemChangedEventArgs e)
         {
-            ListView myListView = (ListView)sender;
-
-            // Get the actual item
-            var myItem = myListView.SelectedItem;
-            // The cast assumes every item is a ProfileLists.
-            ProfileLists li = (ProfileLists)myItem;
-            string id = li.Id;
-
-            // The details page opens modally and is not awaited.
-            Navigation.PushModalAsync(new SuggestionDetails(id));
+            // The cast assumes every item is a ProfileLists. The details page opens modally and is
+            // not awaited.
+            Navigation.PushModalAsync(new SuggestionDetails(((ProfileLists)e.SelectedItem).Id));
         }
     }
 }
