@@ -63,14 +63,14 @@ namespace Matrimonial
         }
         public void BindSuggestionDetails(string id)
         {
-            CallAPI objapi = new CallAPI();
-            XmlDocument xmldoc = new XmlDocument();
+            CallAPI api = new CallAPI();
+            XmlDocument xmldoc;
             // This must run before either profile lookup: it fills lbl_From_id and lbl_To_id from
             // the suggestion record, and the two ProfileDetails calls below read their ids from
             // those labels.
             BindHistory();
             int count = 0;
-            xmldoc = objapi.ProfileDetails(lbl_From_id.Text);
+            xmldoc = api.ProfileDetails(lbl_From_id.Text);
             if (xmldoc != null)
             {
                 count = xmldoc.GetElementsByTagName("Id").Count;
@@ -80,8 +80,7 @@ namespace Matrimonial
                 {
                     lbl_name.Text = CheckXMLNode(xmldoc.GetElementsByTagName("Name")[0]);
                     lbl_age.Text = " (" + CheckXMLNode(xmldoc.GetElementsByTagName("Age")[0]) + " Year)";
-                    string profile_id = CheckXMLNode(xmldoc.GetElementsByTagName("Id")[0]);
-                    lbl_profile_id.Text = "Profile ID : " + profile_id;
+                    lbl_profile_id.Text = "Profile ID : " + CheckXMLNode(xmldoc.GetElementsByTagName("Id")[0]);
                     string gender = "Male";
                     // Gender code "1" shows as Female; any other value, including empty, shows as
                     // Male.
@@ -108,7 +107,7 @@ namespace Matrimonial
                     btnWhatsAppChat.Source = App.api_url + "/images/whatsapp.png";
                 }
             }
-            xmldoc = objapi.ProfileDetails(lbl_To_id.Text);
+            xmldoc = api.ProfileDetails(lbl_To_id.Text);
             if (xmldoc != null)
             {
                 count = xmldoc.GetElementsByTagName("Id").Count;
@@ -116,8 +115,7 @@ namespace Matrimonial
                 {
                     lbl_name1.Text = CheckXMLNode(xmldoc.GetElementsByTagName("Name")[0]);
                     lbl_age1.Text = " (" + CheckXMLNode(xmldoc.GetElementsByTagName("Age")[0]) + " Year)";
-                    string profile_id = CheckXMLNode(xmldoc.GetElementsByTagName("Id")[0]);
-                    lbl_profile_id1.Text = "Profile ID : " + profile_id;
+                    lbl_profile_id1.Text = "Profile ID : " + CheckXMLNode(xmldoc.GetElementsByTagName("Id")[0]);
                     string gender = "Male";
                     if (CheckXMLNode(xmldoc.GetElementsByTagName("Gender")[0]) == "1")
                         gender = "Female";
@@ -207,14 +205,14 @@ namespace Matrimonial
                 await DisplayAlert("Error", ex.Message, "OK");
             }
         }
-        public string CheckXMLNode(XmlNode li)
+        public string CheckXMLNode(XmlNode node)
         {
             try
             {
                 // GetElementsByTagName(...)[0] gives null when the tag is absent. The exception
                 // that follows is caught below, so a missing field shows as an empty string
                 // instead of stopping the page. The node's text is read, so "&amp;" shows as "&".
-                return li.InnerText.ToString();
+                return node.InnerText;
             }
             catch (Exception)
             {
@@ -231,20 +229,20 @@ namespace Matrimonial
             }
             else
             {
-                int dval = 0;
+                int call_after_hr = 0;
                 // An empty or non-numeric duration counts as 0, as the field starts.
                 int.TryParse(days.Text, out int call_after);
                 // Index 0 of the duration picker is "Days". The delay is always sent in hours, so
                 // a value of 3 with Days selected becomes 72, and 3 with Hours stays 3.
                 if (duration.SelectedIndex == 0)
-                    dval = call_after * 24;
+                    call_after_hr = call_after * 24;
                 else
-                    dval = call_after;
-                CallAPI objapi = new CallAPI();
+                    call_after_hr = call_after;
+                CallAPI api = new CallAPI();
                 // The index is sent as the status code and the item text as its label, so the
                 // server gets both the number and the wording staff saw. A failed update keeps
                 // the inputs for another try.
-                if (objapi.SuggestionStatusUpdation(suggestion_id,processstatus.SelectedIndex.ToString(), processstatus.SelectedItem.ToString(),txtComments.Text,dval) == 0)
+                if (api.SuggestionStatusUpdation(suggestion_id,processstatus.SelectedIndex.ToString(), processstatus.SelectedItem.ToString(),txtComments.Text,call_after_hr) == 0)
                 {
                     lbl_message.Text = "Please check your internet connectivity or try after some time";
                     return;
@@ -259,9 +257,8 @@ namespace Matrimonial
         }
         public void BindHistory()
         {
-            CallAPI objapi = new CallAPI();
-            XmlDocument xmldoc = new XmlDocument();
-            xmldoc = objapi.SuggestionDetails(suggestion_id);
+            CallAPI api = new CallAPI();
+            XmlDocument xmldoc = api.SuggestionDetails(suggestion_id);
             if (xmldoc != null)
             {
                 // Lowercase "id" counts history rows here, while profile documents use "Id". Each
@@ -275,14 +272,11 @@ namespace Matrimonial
                     lbl_request_status.Text = "";
                     // The first row supplies the two profile ids and the current status for the
                     // picker.
-                    var profileIdFrom = CheckXMLNode(xmldoc.GetElementsByTagName("profileIdFrom")[0]);
-                    var ProfileIdTo = CheckXMLNode(xmldoc.GetElementsByTagName("ProfileIdTo")[0]);
-                    var status = CheckXMLNode(xmldoc.GetElementsByTagName("status")[0]);
-                    lbl_From_id.Text = profileIdFrom;
-                    lbl_To_id.Text = ProfileIdTo;
+                    lbl_From_id.Text = CheckXMLNode(xmldoc.GetElementsByTagName("profileIdFrom")[0]);
+                    lbl_To_id.Text = CheckXMLNode(xmldoc.GetElementsByTagName("ProfileIdTo")[0]);
                     // The stored status is a picker index, so the order of the Status items in the
                     // XAML must match the server's status numbers.
-                    processstatus.SelectedIndex =int.Parse(status);
+                    processstatus.SelectedIndex =int.Parse(CheckXMLNode(xmldoc.GetElementsByTagName("status")[0]));
                     for (int k = 0; k < count; k++)
                     {
                         lbl_request_status.Text += FormatDate(CheckXMLNode(xmldoc.GetElementsByTagName("created_at")[k])) + ":" + CheckXMLNode(xmldoc.GetElementsByTagName("status_text")[k]) + ":-" + CheckXMLNode(xmldoc.GetElementsByTagName("comments")[k]) + Environment.NewLine;
@@ -294,8 +288,7 @@ namespace Matrimonial
         {
             // The fixed "+05:30" offset is dropped and the ISO "T" becomes a space for display.
             // Timestamps with any other offset keep their suffix.
-            dt = dt.Replace("+05:30", "").Replace("T", " ");
-            return dt;
+            return dt.Replace("+05:30", "").Replace("T", " ");
         }
         protected override bool OnBackButtonPressed()
         {
