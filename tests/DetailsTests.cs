@@ -2,7 +2,7 @@ using static Tests.Session;
 
 namespace Tests;
 
-/// <summary>Jobs 11 to 13 and 19: a profile's details, its gallery, messages, and feedback after a call.</summary>
+/// <summary>A profile's details, its gallery, messages, and feedback after a call.</summary>
 public class DetailsTests
 {
     [Fact]

@@ -3,7 +3,7 @@ using static Tests.Session;
 
 namespace Tests;
 
-/// <summary>Jobs 7, 16, 17 and 21: the home menu, paying, the site's web pages and the push token.</summary>
+/// <summary>The home menu, paying, the site's web pages and the push token.</summary>
 public class HomeTests
 {
     [Fact]

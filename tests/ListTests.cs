@@ -2,7 +2,7 @@ using static Tests.Session;
 
 namespace Tests;
 
-/// <summary>Jobs 8 to 10: profile lists, searching and saved searches, profile search.</summary>
+/// <summary>Profile lists, searching and saved searches, profile search.</summary>
 public class ListTests
 {
     [Fact]

@@ -2,7 +2,7 @@ using static Tests.Session;
 
 namespace Tests;
 
-/// <summary>Jobs 14 and 15: a contact number, and referring friends.</summary>
+/// <summary>A contact number, and referring friends.</summary>
 public class ReferTests
 {
     [Fact]

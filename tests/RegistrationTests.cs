@@ -3,7 +3,7 @@ using static Tests.Session;
 
 namespace Tests;
 
-/// <summary>Jobs 5 and 6: registering a profile with its details, and editing one.</summary>
+/// <summary>Registering a profile with its details, and editing one.</summary>
 public class RegistrationTests
 {
     static readonly string[] NewProfile = { "tap Registration", "type mobile_number 9847199999", "type name Meera Nair",

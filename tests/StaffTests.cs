@@ -2,7 +2,7 @@ using static Tests.Session;
 
 namespace Tests;
 
-/// <summary>Jobs 18 and 20, and the staff's side of job 10: calls and suggestions.</summary>
+/// <summary>Calls and suggestions, and the staff's side of profile search.</summary>
 public class StaffTests
 {
     [Fact]

@@ -2,7 +2,7 @@ using static Tests.Session;
 
 namespace Tests;
 
-/// <summary>Jobs 1 to 4: the welcome page, logging in, continuing a saved login, resending a password.</summary>
+/// <summary>The welcome page, logging in, continuing a saved login, resending a password.</summary>
 public class StartTests
 {
     [Fact]
